@@ -1,0 +1,112 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using HtmlAgilityPack;
+
+using myApp.Forms;
+using myApp.Wrapper;
+using myApp.P;
+using myApp.types;
+
+using updateSystemDotNet.appEventArgs;
+using updateSystemDotNet;
+
+namespace myApp
+{
+    public partial class fMain : Form
+    {
+        public static bool inDebugMode = false;
+
+        public static String pIni = "settings.ini";
+
+        #region Update Handling
+        void upctrlMain_checkForUpdatesCompleted(object sender, checkForUpdatesCompletedEventArgs e)
+        {
+            // Detached first, so this handler runs for only one completed check; later checks on
+            // this controller will not reach it.
+            updateController1.checkForUpdatesCompleted -= upctrlMain_checkForUpdatesCompleted;
+            if (e.Error != null)
+            {
+
+                // A failed update check is raised here, after the handler has already been
+                // detached.
+                throw e.Error;
+            }
+        }
+        #endregion Update Handling
+
+        private void bSaveVideoSettings_Click(object sender, EventArgs e)
+        {
+            settingsConvert.useDefault = vUseStd.Checked;
+            // Convert.ToInt32 on a decimal rounds half to even, so 2.5 becomes 2 and 3.5 becomes
+            // 4.
+            settingsConvert.aChannels = Convert.ToInt32(vChannels.Value);
+            settingsConvert.aSamplingRateInKHz = Convert.ToInt32(vSamplingRate.Value);
+            settingsConvert.vFPS = Convert.ToInt32(vFPS.Value);
+            settingsConvert.vBitrateInKbps = Convert.ToInt32(vBitrate.Value);
+            settingsConvert.vFilter = vFilter.Text;
+
+            // Fields are all assigned before the write so the file gets one consistent set.
+            settingsConvert.writeToFile();
+
+            initConvertSettings();
+        }
+
+        private void vUseStd_CheckStateChanged(object sender, EventArgs e)
+        {
+            // Any edit enables saving; these handlers never disable it again.
+            bSaveVideoSettings.Enabled = true;
+        }
+
+        private void vChannels_ValueChanged(object sender, EventArgs e)
+        {
+            bSaveVideoSettings.Enabled = true;
+        }
+
+        private void vSamplingRate_ValueChanged(object sender, EventArgs e)
+        {
+            bSaveVideoSettings.Enabled = true;
+        }
+
+        private void vFPS_ValueChanged(object sender, EventArgs e)
+        {
+            bSaveVideoSettings.Enabled = true;
+        }
+
+        private void vBitrate_ValueChanged(object sender, EventArgs e)
+        {
+            bSaveVideoSettings.Enabled = true;
+        }
+
+        private void vFilter_TextChanged(object sender, EventArgs e)
+        {
+            bSaveVideoSettings.Enabled = true;
+        }
+
+        private void bCheckVLC_Click(object sender, EventArgs e)
+        {
+            initVLC();
+        }
+
+        private void bDownloadVLC_Click(object sender, EventArgs e)
+        {
+            Process.Start("http://www.videolan.org/vlc/");
+        }
+
+        private void cbUpdateNightly_CheckedChanged(object sender, EventArgs e)
+        {
+            // Saved on every toggle, as "True" or "False".
+            ini.AddSetting("custom", "nightly", cbUpdateNightly.Checked.ToString());
+
+            ini.SaveSettings();
+        }
+
+        private void bSendError_Click(object sender, EventArgs e)
+        {
+            new freportError
+            {
+                errormsg = rtbErrors.Text ?? ""
+            }.ShowDialog();
+        }
+    }
+}
