@@ -3,6 +3,8 @@ using System.Linq;
 
 using System.IO;
 using System.Windows.Forms;
+using myApp.Forms;
+using myApp.classes;
 
 using WMPLib;
 using IrrKlang;
@@ -48,7 +50,7 @@ namespace WindowsFormsApplication1
         }
 
         //error logging for ffmpeg
-        errorLog error = new errorLog();
+        internal logWriter error = new logWriter();
 
         /// <summary>
         /// stopSound disposes this engine and playSound replaces it, so after a stop it must not be
@@ -89,8 +91,8 @@ namespace WindowsFormsApplication1
         ///</summary>
         public Boolean isCompatibleExt(String ext1, String ext2)
         {
-            // Lower-casing lets ".MP3" and ".mp3" match; with any other ext1 the result is always
-            // false.
+            // Lower-casing lets ".MP3" and ".mp3" match; video slots are answered by the video
+            // worker, with any other ext1 the result is always false.
             ext1 = ext1.ToLower();
             ext2 = ext2.ToLower();
             switch (ext1)
@@ -106,6 +108,8 @@ namespace WindowsFormsApplication1
                         // a source for an audio slot.
                         return vw.isCompatibleExt(".ogv", ext2);
                     }
+                case ".ogv": case ".y4m":
+                    return vw.isCompatibleExt(ext1, ext2);
                 default:
                     return false;
             }
@@ -206,7 +210,11 @@ namespace WindowsFormsApplication1
 
                 // The dummy name "this.ogv" only supplies the target extension to check the source
                 // against.
-                if (vw.isCompatible("this.ogv", path))
+                if (vw.isCompatibleExt(Format, Format))
+                {
+                    param += vw.getParameters(cvsa, Format);   //Keep the picture for a video slot.
+                }
+                else if (vw.isCompatible("this.ogv", path))
                 {
                     param += " -vn";   //Disable video if there is video in sound file.
                 }

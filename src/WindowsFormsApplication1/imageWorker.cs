@@ -48,9 +48,9 @@ namespace WindowsFormsApplication1
         }
 
         ///<summary>
-        /// tries to convert given event
+        /// tries to convert given event and return true if success
         ///</summary>
-        public void convertTo(String pWorkingFile, DragEventArgs e)
+        public Boolean convertTo(String pWorkingFile, DragEventArgs e)
         {
             String[] files = (String[])e.Data.GetData(DataFormats.FileDrop);
 
@@ -62,7 +62,7 @@ namespace WindowsFormsApplication1
             {
                 //copy the file and replace it
                 File.Copy(files[0], pWorkingFile);
-                return;
+                return true;
             }
 
             //convert to new file
@@ -71,6 +71,7 @@ namespace WindowsFormsApplication1
             //copy and delete files
             File.Copy(files[0].Replace(Path.GetExtension(files[0]), Path.GetExtension(pWorkingFile)), pWorkingFile);
             deleteFile(files[0].Replace(Path.GetExtension(files[0]), Path.GetExtension(pWorkingFile)));
+            return File.Exists(pWorkingFile);
         }
 
         ///<summary>

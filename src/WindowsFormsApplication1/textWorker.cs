@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using System.IO;
 using System.Windows.Forms;
+using myApp.types;
 
 using System.Text.RegularExpressions;
 

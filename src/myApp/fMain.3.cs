@@ -19,6 +19,24 @@ namespace myApp
 
         public static String pIni = "settings.ini";
 
+        IniParser ini;
+
+        // initOnFirstLoad runs its work only once per form.
+        bool isInit = false;
+
+        /// <summary>
+        /// Brings the form that owns the handle to the front (through Windows Forms, so it also
+        /// works where there is no user32.dll).
+        /// </summary>
+        void SetForegroundWindow(IntPtr handle)
+        {
+            Form form = Control.FromHandle(handle) as Form;
+            if (form != null)
+            {
+                form.Activate();
+            }
+        }
+
         #region Update Handling
         void upctrlMain_checkForUpdatesCompleted(object sender, checkForUpdatesCompletedEventArgs e)
         {

@@ -85,6 +85,7 @@ namespace myApp
             this.bReopenMatchlog = new System.Windows.Forms.Button();
             this.bSaveReloc = new System.Windows.Forms.Button();
             this.bDelWrkDirReloc = new System.Windows.Forms.Button();
+            this.bDelDirCompoOld = new System.Windows.Forms.Button();
             this.tcRelocOps = new System.Windows.Forms.TabControl();
             this.tabFileOps = new System.Windows.Forms.TabPage();
             this.lbRelocFiles = new System.Windows.Forms.ListBox();
@@ -1218,6 +1219,7 @@ namespace myApp
             this.gbRelocSave.Controls.Add(this.bReopenMatchlog);
             this.gbRelocSave.Controls.Add(this.bSaveReloc);
             this.gbRelocSave.Controls.Add(this.bDelWrkDirReloc);
+            this.gbRelocSave.Controls.Add(this.bDelDirCompoOld);
             this.gbRelocSave.Enabled = false;
             this.gbRelocSave.Font = new System.Drawing.Font("Palatino Linotype", 9F);
             this.gbRelocSave.Location = new System.Drawing.Point(5, 419);
@@ -1260,6 +1262,20 @@ namespace myApp
             this.bDelWrkDirReloc.TabIndex = 3;
             this.bDelWrkDirReloc.UseVisualStyleBackColor = true;
             this.bDelWrkDirReloc.Click += new System.EventHandler(this.bDelWrkDirReloc_Click);
+            // 
+            // bDelDirCompoOld
+            // 
+            this.bDelDirCompoOld.BackgroundImage = global::myApp.Properties.Resources.edit_clear_2_24;
+            this.bDelDirCompoOld.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.bDelDirCompoOld.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
+            this.bDelDirCompoOld.Location = new System.Drawing.Point(129, 24);
+            this.bDelDirCompoOld.Name = "bDelDirCompoOld";
+            this.bDelDirCompoOld.Size = new System.Drawing.Size(34, 40);
+            this.bDelDirCompoOld.TabIndex = 4;
+            this.bDelDirCompoOld.Text = "old";
+            this.bDelDirCompoOld.TextAlign = System.Drawing.ContentAlignment.BottomRight;
+            this.bDelDirCompoOld.UseVisualStyleBackColor = true;
+            this.bDelDirCompoOld.Click += new System.EventHandler(this.bDelDirCompoOld_Click);
             // 
             // tcRelocOps
             // 
@@ -2372,6 +2388,7 @@ namespace myApp
         private System.Windows.Forms.Button bLoadToRelocalize;
         private System.Windows.Forms.Button bSaveReloc;
         private System.Windows.Forms.Button bDelWrkDirReloc;
+        private System.Windows.Forms.Button bDelDirCompoOld;
         private System.Windows.Forms.Button bReopenMatchlog;
         private System.Windows.Forms.TabControl tcRelocOps;
         private System.Windows.Forms.TabPage tabFileOps;

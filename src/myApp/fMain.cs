@@ -11,6 +11,7 @@ namespace myApp
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
+    using WindowsFormsApplication1;
     using updateSystemDotNet.Controller;
 
     public partial class fMain : Form

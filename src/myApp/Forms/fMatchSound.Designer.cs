@@ -115,7 +115,7 @@ namespace myApp.Forms {
 
         string path1 = "";
         string path2 = "";
-        mediaPlayer mp = new mediaPlayer();
+        private protected mediaPlayer mp = new mediaPlayer();
         public fMatchSound(string p1, string p2) {
             InitializeComponent();
             path1 = p1;
