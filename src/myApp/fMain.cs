@@ -541,6 +541,8 @@ namespace myApp
             this.pWrkDir = Path.GetDirectoryName(pOrg) + "\\" + "wrkdir_" + Path.GetFileNameWithoutExtension(pOrg) + "\\";
             this.pCompo = Path.GetDirectoryName(pOrg) + "\\" + "wrkdir_" + Path.GetFileNameWithoutExtension(pOrg) + "\\" + Path.GetFileNameWithoutExtension(pOrg) + ".SC2Components";
             this.pCompoDir = Path.GetDirectoryName(pCompo) + "\\" + Path.GetFileName(pOrg) + "\\";
+            // Folders are listed with the system's separator (Mono's too), so this path uses it.
+            this.pCompoDir = this.pCompoDir.Replace('\\', Path.DirectorySeparatorChar);
 
             // intialize logs
             this.convertErrorLog.SetPath(pWrkDir + "error.log");
@@ -1046,6 +1048,9 @@ namespace myApp
             // "C:\m\wrkdir_X\old_X.SC2Map\".
             this.pCompoOld = Path.GetDirectoryName(pOrg) + "\\" + "wrkdir_" + Path.GetFileNameWithoutExtension(pOrg) + "\\" + "old_" + Path.GetFileNameWithoutExtension(pOrg) + ".SC2Components";
             this.pCompoDirOld = Path.GetDirectoryName(pCompo) + "\\" + "old_" + Path.GetFileName(pOrg) + "\\";
+            // Folders are listed with the system's separator (Mono's too), so these paths use it.
+            this.pCompoDir = this.pCompoDir.Replace('\\', Path.DirectorySeparatorChar);
+            this.pCompoDirOld = this.pCompoDirOld.Replace('\\', Path.DirectorySeparatorChar);
 
             // intialize logs
             this.matchlog.SetPath(pOrg + ".log");
