@@ -42,7 +42,8 @@ namespace WindowsFormsApplication1
         {
 
             FIBITMAP pic = new FIBITMAP();
-            pic = FreeImage.LoadEx(path);
+            // The native library sees real paths of this system, not backslashes.
+            pic = FreeImage.LoadEx(path.Replace('\\', Path.DirectorySeparatorChar));
             // The loaded FIBITMAP is never unloaded after the copy to a Bitmap is made.
             return FreeImage.GetBitmap(pic);
         }
@@ -81,10 +82,10 @@ namespace WindowsFormsApplication1
         public String convertTo(String path, String Format, Boolean replace = true)
         {
             FIBITMAP pic = new FIBITMAP();
-            pic = FreeImage.LoadEx(path);
+            pic = FreeImage.LoadEx(path.Replace('\\', Path.DirectorySeparatorChar));
 
             // SaveEx picks the output format from the target extension.
-            FreeImage.SaveEx(pic, path.Replace(Path.GetExtension(path), Format));
+            FreeImage.SaveEx(pic, path.Replace(Path.GetExtension(path), Format).Replace('\\', Path.DirectorySeparatorChar));
 
             //delete old file
             if (replace)
