@@ -55,21 +55,23 @@ namespace WindowsFormsApplication1
         {
             String[] files = (String[])e.Data.GetData(DataFormats.FileDrop);
 
-            //delete old file
-            deleteFile(pWorkingFile);
-
             //check extension e.g. if dds -> dds there is no need to convert
             if (Path.GetExtension(pWorkingFile) == Path.GetExtension(files[0]))
             {
-                //copy the file and replace it
+                //delete old file, copy the file and replace it
+                deleteFile(pWorkingFile);
                 File.Copy(files[0], pWorkingFile);
                 return true;
             }
 
-            //convert to new file
-            convertTo(files[0], Path.GetExtension(pWorkingFile), false);
+            //convert to new file; a source FreeImage cannot read gives none, and the old file is kept
+            if (!File.Exists(convertTo(files[0], Path.GetExtension(pWorkingFile), false)))
+            {
+                return false;
+            }
 
-            //copy and delete files
+            //delete old file, copy and delete files
+            deleteFile(pWorkingFile);
             File.Copy(files[0].Replace(Path.GetExtension(files[0]), Path.GetExtension(pWorkingFile)), pWorkingFile);
             deleteFile(files[0].Replace(Path.GetExtension(files[0]), Path.GetExtension(pWorkingFile)));
             return File.Exists(pWorkingFile);

@@ -82,6 +82,21 @@ namespace myApp.Tests
         }
 
         [Fact]
+        public void L6_UnreadableImageKeepsTheSlotAndItsPreview()
+        {
+            Harness.WithForm(h =>
+            {
+                string slot = Open(h, "enUS.SC2Data/LocalizedData/Images/x.tga", Ffmpeg("-f lavfi -i color=red:s=8x8 -frames:v 1"));
+                byte[] before = File.ReadAllBytes(slot);
+
+                h.DropOn("pbLocPreviewImage", Make(h, "y.png", f => File.WriteAllText(f, "no picture")));
+
+                Assert.Equal(before, File.ReadAllBytes(slot));
+                Assert.Equal(new Size(8, 8), h.Get<PictureBox>("pbLocPreviewImage").Image.Size);
+            });
+        }
+
+        [Fact]
         public void L7_DroppedWavBecomesOggWithSettingsAndPlays()
         {
             Harness.WithForm(h =>
@@ -101,6 +116,23 @@ namespace myApp.Tests
                 Assert.Equal(new[] { wav }, Directory.GetFiles(Path.GetDirectoryName(wav)));
                 h.Call("bLocPlayMusic_Click");
                 h.Call("bLocStopMusic_Click");
+            });
+        }
+
+        [Fact]
+        public void L7_DroppedVideoGivesTheSoundSlotOnlyItsSound()
+        {
+            Harness.WithForm(h =>
+            {
+                Settings(h, true, 44, 30);
+                string slot = Open(h, "enUS.SC2Data/LocalizedData/Sounds/a.ogg", Ogg);
+                string avi = Make(h, "w.avi", Ffmpeg("-f lavfi -i testsrc=duration=0.3:size=32x24:rate=10 -f lavfi -i sine=duration=0.3 -shortest"));
+
+                Assert.Equal(DragDropEffects.All, h.DropOn("tabmusic", avi));
+
+                string probe = Probe(slot);
+                Assert.Contains("codec_name=vorbis", probe);
+                Assert.DoesNotContain("theora", probe);
             });
         }
 
