@@ -191,6 +191,26 @@ namespace myApp.Tests
         }
 
         [Fact]
+        public void L7_CancelWhileFfmpegRunsKeepsTheSlotAndLeavesNoPart()
+        {
+            Harness.WithForm(h =>
+            {
+                Settings(h, true, 44, 30);
+                string slot = Open(h, "enUS.SC2Data/LocalizedData/Sounds/a.ogg", Ogg);
+                byte[] before = File.ReadAllBytes(slot);
+                string wav = Make(h, "b.wav", Ffmpeg("-f lavfi -i sine=duration=900 -ar 8000 -ac 1"));
+                string answered = null;
+                Harness.Answer(f => { answered = f.Text; f.DialogResult = DialogResult.Cancel; });
+
+                h.DropOn("tabmusic", wav);
+
+                Assert.Equal("converting...", answered);
+                Assert.Equal(before, File.ReadAllBytes(slot));
+                Assert.Equal(new[] { wav }, Directory.GetFiles(Path.GetDirectoryName(wav)));
+            });
+        }
+
+        [Fact]
         public void L7_SettingsDialogCancelStopsOkUsesEnteredValuesIgnoreTheDefaults()
         {
             Harness.WithForm(h =>
