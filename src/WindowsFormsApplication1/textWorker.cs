@@ -18,8 +18,6 @@ namespace WindowsFormsApplication1
 
         public String replaceCRLFSPACE(String temp)
         {
-            // The argument is ignored; the text is always read from the clipboard.
-            temp = Clipboard.GetText();
             // CRLF pairs are removed without a space, so words split across lines are joined; any
             // remaining whitespace runs collapse to one space.
             temp = temp.Replace("\r\n", "");

@@ -166,6 +166,11 @@ namespace WindowsFormsApplication1
 
                 //if root trigger
                 case "Trigger":
+                    // a trigger without actions has no texts
+                    if (el.Action == null)
+                    {
+                        break;
+                    }
                     //for every action in the trigger
                     foreach (TriggerDataElementAction action in el.Action.ToList())
                     {

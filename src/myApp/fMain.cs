@@ -313,6 +313,7 @@ namespace myApp
                     case ".xml":
                         this.tcLoc.TabPages.Insert(0, tabxml);
                         sr = new StreamReader(pWorkingFile);
+                        this.rtbLocXML.Text = "";
 
                         while (!sr.EndOfStream)
                         {
@@ -373,6 +374,7 @@ namespace myApp
         {
             // list languages
             string[] languages = Directory.GetDirectories(pCompoDir, "*.SC2Data");
+            this.cbLocLang.Items.Clear();
             // Base.SC2Data is skipped. For "C:\m\wrkdir_X\X.SC2Map\enUS.SC2Data", the entry "enUS"
             // is added. Setting SelectedIndex fires cbLocLang_TextChanged, which redraws the tree.
             foreach (string item in languages)
@@ -398,8 +400,8 @@ namespace myApp
                 // pCompoDir ends with a separator, so GetDirectoryName returns the archive folder
                 // itself, not its parent. The root node is therefore named "X.SC2Map".
                 LocListDirectory(this.tvLocFileTree, Path.GetDirectoryName(pCompoDir));
+                this.tvLocFileTree.Nodes[0].Expand();
             }
-            this.tvLocFileTree.Nodes[0].Expand();
         }
 
         /// <summary>
@@ -844,12 +846,13 @@ namespace myApp
             // remove all items
             this.lbLocIniFileList.Items.Clear();
 
-            // add DocInfo, LoadingScreen, MapInfo
+            // add DocInfo, LoadingScreen, MapInfo; the loop runs backwards, so each is put in
+            // front to keep the file's order
             for (int i = backup.Count - 1; i >= 0; i--)
             {
                 if (backup[i].IndexOf("DocInfo") >= 0 || backup[i].IndexOf("LoadingScreen") >= 0 || backup[i].IndexOf("MapInfo") >= 0)
                 {
-                    this.lbLocIniFileList.Items.Add(backup[i]);
+                    this.lbLocIniFileList.Items.Insert(0, backup[i]);
                     allItems.RemoveAt(i);
                 }
             }
