@@ -412,10 +412,10 @@ namespace myApp
             var directoryNode = new TreeNode(directoryInfo.Name);
             foreach (var directory in directoryInfo.GetDirectories())
             {
-                // Unless "show all" is checked, Base.SC2Data and every .SC2Data folder whose path
+                // Unless "show all" is checked, Base.SC2Data and every .SC2Data folder whose name
                 // does not contain the selected language text are hidden. The match is a substring
-                // test on the full path.
-                if (this.cbLocShowAll.Checked || !directory.ToString().Contains("Base.SC2Data") && !(directory.ToString().Contains(".SC2Data") && !directory.ToString().Contains(cbLocLang.Text)))
+                // test on the folder's name, not on its path, which holds the map's name.
+                if (this.cbLocShowAll.Checked || !directory.Name.Contains("Base.SC2Data") && !(directory.Name.Contains(".SC2Data") && !directory.Name.Contains(cbLocLang.Text)))
                 {
                     directoryNode.Nodes.Add(CreateDirectoryNode(directory));
                 }
@@ -423,8 +423,9 @@ namespace myApp
             foreach (var file in directoryInfo.GetFiles())
             {
                 // Unless "show all" is checked, XML, trigger, object and trigger string, and
-                // preload files are hidden by substring matching. GameStrings.txt stays visible.
-                if (this.cbLocShowAll.Checked || (!file.ToString().Contains(".xml") && !file.ToString().Contains("Triggers") && !file.ToString().Contains("ObjectStrings.txt") && !file.ToString().Contains("TriggerStrings.txt") && !file.ToString().Contains("Preload")))
+                // preload files are hidden by substring matching on the file's name. GameStrings.txt
+                // stays visible.
+                if (this.cbLocShowAll.Checked || (!file.Name.Contains(".xml") && !file.Name.Contains("Triggers") && !file.Name.Contains("ObjectStrings.txt") && !file.Name.Contains("TriggerStrings.txt") && !file.Name.Contains("Preload")))
                 {
                     directoryNode.Nodes.Add(new TreeNode(file.Name));
                 }

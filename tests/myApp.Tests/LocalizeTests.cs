@@ -89,6 +89,27 @@ namespace myApp.Tests
         }
 
         [Fact]
+        public void L2_FilterLooksAtNamesNotAtTheMapsPath()
+        {
+            Harness.WithForm(h =>
+            {
+                // a map named after its languages, in a folder named like hidden files
+                string src = Path.Combine(h.Dir, "Triggers");
+                Directory.CreateDirectory(Path.Combine(src, "enUS.SC2Data"));
+                Directory.CreateDirectory(Path.Combine(src, "deDE.SC2Data"));
+                File.WriteAllText(Path.Combine(src, "enUS.SC2Data", "GameStrings.txt"), "a=b");
+                File.WriteAllText(Path.Combine(src, "deDE.SC2Data", "GameStrings.txt"), "a=b");
+                string archive = Path.Combine(src, "M_enUS_deDE.SC2Map");
+                File.Move(h.Pack(src, "M_enUS_deDE.SC2Map"), archive);
+                h.DropOn("tbLocLoad", archive);
+                h.Call("bLocLoad_Click");
+                string shown = h.Get<ComboBox>("cbLocLang").Text, other = shown == "enUS" ? "deDE" : "enUS";
+                Assert.Contains(@"M_enUS_deDE.SC2Map\" + shown + @".SC2Data\GameStrings.txt", Tree(h));
+                Assert.DoesNotContain(@"M_enUS_deDE.SC2Map\" + other + ".SC2Data", Tree(h));
+            });
+        }
+
+        [Fact]
         public void L1_DropWithFolderShowsTreeAtOnceAndLanguagesOnce()
         {
             Harness.WithForm(h =>
@@ -258,6 +279,7 @@ namespace myApp.Tests
                 string archive = Path.Combine(h.Dir, "X.SC2Map");
                 byte[] before = File.ReadAllBytes(archive);
                 File.WriteAllText(Path.Combine(folder, "enUS.SC2Data", "LocalizedData", "GameStrings.txt"), "a=new\r\n");
+                File.WriteAllText(Path.Combine(folder, "added.txt"), "added");
                 h.Call("bLocSave_Click");
                 Assert.Equal(before, File.ReadAllBytes(archive + ".bak"));
 
@@ -265,6 +287,7 @@ namespace myApp.Tests
                 Directory.CreateDirectory(check);
                 Harness.Run("smpq", "-x \"" + archive + "\"", check);
                 Assert.Equal("a=new", File.ReadAllLines(Path.Combine(check, "enUS.SC2Data", "LocalizedData", "GameStrings.txt"))[0]);
+                Assert.Equal("added", File.ReadAllText(Path.Combine(check, "added.txt")));
             });
         }
 
