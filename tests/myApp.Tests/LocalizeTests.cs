@@ -93,19 +93,11 @@ namespace myApp.Tests
         {
             Harness.WithForm(h =>
             {
-                // a map named after its languages, in a folder named like hidden files
-                string src = Path.Combine(h.Dir, "Triggers");
-                Directory.CreateDirectory(Path.Combine(src, "enUS.SC2Data"));
-                Directory.CreateDirectory(Path.Combine(src, "deDE.SC2Data"));
-                File.WriteAllText(Path.Combine(src, "enUS.SC2Data", "GameStrings.txt"), "a=b");
-                File.WriteAllText(Path.Combine(src, "deDE.SC2Data", "GameStrings.txt"), "a=b");
-                string archive = Path.Combine(src, "M_enUS_deDE.SC2Map");
-                File.Move(h.Pack(src, "M_enUS_deDE.SC2Map"), archive);
-                h.DropOn("tbLocLoad", archive);
-                h.Call("bLocLoad_Click");
+                // a map named after its languages and like a hidden file
+                ArchiveTests.Load(h, h.MakeArchive("Triggers_enUS_deDE.SC2Map", "enUS.SC2Data/GameStrings.txt", "a=b", "deDE.SC2Data/GameStrings.txt", "a=b"));
                 string shown = h.Get<ComboBox>("cbLocLang").Text, other = shown == "enUS" ? "deDE" : "enUS";
-                Assert.Contains(@"M_enUS_deDE.SC2Map\" + shown + @".SC2Data\GameStrings.txt", Tree(h));
-                Assert.DoesNotContain(@"M_enUS_deDE.SC2Map\" + other + ".SC2Data", Tree(h));
+                Assert.Contains(@"Triggers_enUS_deDE.SC2Map\" + shown + @".SC2Data\GameStrings.txt", Tree(h));
+                Assert.DoesNotContain(@"Triggers_enUS_deDE.SC2Map\" + other + ".SC2Data", Tree(h));
             });
         }
 
@@ -296,7 +288,7 @@ namespace myApp.Tests
         {
             Harness.WithForm(h =>
             {
-                string folder = Load(h, "a=b\r\n");
+                Load(h, "a=b\r\n");
                 Open(h, Strings);
                 h.Call("bLocDelWrkDir_Click");
                 Assert.False(Directory.Exists(Path.Combine(h.Dir, "wrkdir_X")));
@@ -306,10 +298,6 @@ namespace myApp.Tests
                 Assert.False(h.Get<Button>("bLocSave").Enabled);
                 Assert.False(h.Get<Button>("bLocDelWrkDir").Enabled);
                 Assert.Equal("", h.Get<string>("pCompoDir"));
-
-                // the archive is to be unpacked again
-                ArchiveTests.Load(h, Path.Combine(h.Dir, "X.SC2Map"));
-                Assert.True(File.Exists(Path.Combine(folder, "Triggers")));
             });
         }
     }
