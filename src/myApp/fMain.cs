@@ -313,6 +313,7 @@ namespace myApp
                     case ".xml":
                         this.tcLoc.TabPages.Insert(0, tabxml);
                         sr = new StreamReader(pWorkingFile);
+                        this.rtbLocXML.Text = "";
 
                         while (!sr.EndOfStream)
                         {
@@ -373,6 +374,7 @@ namespace myApp
         {
             // list languages
             string[] languages = Directory.GetDirectories(pCompoDir, "*.SC2Data");
+            this.cbLocLang.Items.Clear();
             // Base.SC2Data is skipped. For "C:\m\wrkdir_X\X.SC2Map\enUS.SC2Data", the entry "enUS"
             // is added. Setting SelectedIndex fires cbLocLang_TextChanged, which redraws the tree.
             foreach (string item in languages)
@@ -398,8 +400,8 @@ namespace myApp
                 // pCompoDir ends with a separator, so GetDirectoryName returns the archive folder
                 // itself, not its parent. The root node is therefore named "X.SC2Map".
                 LocListDirectory(this.tvLocFileTree, Path.GetDirectoryName(pCompoDir));
+                this.tvLocFileTree.Nodes[0].Expand();
             }
-            this.tvLocFileTree.Nodes[0].Expand();
         }
 
         /// <summary>
@@ -410,10 +412,10 @@ namespace myApp
             var directoryNode = new TreeNode(directoryInfo.Name);
             foreach (var directory in directoryInfo.GetDirectories())
             {
-                // Unless "show all" is checked, Base.SC2Data and every .SC2Data folder whose path
+                // Unless "show all" is checked, Base.SC2Data and every .SC2Data folder whose name
                 // does not contain the selected language text are hidden. The match is a substring
-                // test on the full path.
-                if (this.cbLocShowAll.Checked || !directory.ToString().Contains("Base.SC2Data") && !(directory.ToString().Contains(".SC2Data") && !directory.ToString().Contains(cbLocLang.Text)))
+                // test on the folder's name, not on its path, which holds the map's name.
+                if (this.cbLocShowAll.Checked || !directory.Name.Contains("Base.SC2Data") && !(directory.Name.Contains(".SC2Data") && !directory.Name.Contains(cbLocLang.Text)))
                 {
                     directoryNode.Nodes.Add(CreateDirectoryNode(directory));
                 }
@@ -421,8 +423,9 @@ namespace myApp
             foreach (var file in directoryInfo.GetFiles())
             {
                 // Unless "show all" is checked, XML, trigger, object and trigger string, and
-                // preload files are hidden by substring matching. GameStrings.txt stays visible.
-                if (this.cbLocShowAll.Checked || (!file.ToString().Contains(".xml") && !file.ToString().Contains("Triggers") && !file.ToString().Contains("ObjectStrings.txt") && !file.ToString().Contains("TriggerStrings.txt") && !file.ToString().Contains("Preload")))
+                // preload files are hidden by substring matching on the file's name. GameStrings.txt
+                // stays visible.
+                if (this.cbLocShowAll.Checked || (!file.Name.Contains(".xml") && !file.Name.Contains("Triggers") && !file.Name.Contains("ObjectStrings.txt") && !file.Name.Contains("TriggerStrings.txt") && !file.Name.Contains("Preload")))
                 {
                     directoryNode.Nodes.Add(new TreeNode(file.Name));
                 }
@@ -844,12 +847,13 @@ namespace myApp
             // remove all items
             this.lbLocIniFileList.Items.Clear();
 
-            // add DocInfo, LoadingScreen, MapInfo
+            // add DocInfo, LoadingScreen, MapInfo; the loop runs backwards, so each is put in
+            // front to keep the file's order
             for (int i = backup.Count - 1; i >= 0; i--)
             {
                 if (backup[i].IndexOf("DocInfo") >= 0 || backup[i].IndexOf("LoadingScreen") >= 0 || backup[i].IndexOf("MapInfo") >= 0)
                 {
-                    this.lbLocIniFileList.Items.Add(backup[i]);
+                    this.lbLocIniFileList.Items.Insert(0, backup[i]);
                     allItems.RemoveAt(i);
                 }
             }
