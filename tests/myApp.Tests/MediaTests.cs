@@ -152,6 +152,8 @@ namespace myApp.Tests
                 Assert.Contains("codec_name=theora", probe);
                 Assert.Contains("r_frame_rate=15/1", probe);
                 Assert.Equal("", h.Get<RichTextBox>("rtbErrors").Text);
+                h.Call("bLocVideoPreView_Click");
+                h.Call("bLocalizeVideoStop_Click");
             });
         }
 

@@ -64,9 +64,13 @@ namespace myApp.classes
             {
                 playSound(path);
             }
-            else
+            else if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 player = Process.Start(path);
+            }
+            else
+            {
+                player = Process.Start("xdg-open", "\"" + path.Replace('\\', Path.DirectorySeparatorChar) + "\"");
             }
         }
 
