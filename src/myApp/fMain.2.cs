@@ -338,7 +338,7 @@ namespace myApp {
 			
 			
 			foreach (var item in setOfLocalisedData) {
-				if(extKeys.FindIndex(s => s.ToLower().Contains(item.key.ToLower())) >= 0)
+				if(extKeys.FindIndex(s => s.ToLower() == item.key.ToLower()) >= 0)
 					setOfLocalisedDataReplaced.Add(item);
 				else if(setOfLocalisedDataOld.keyExists(item.key)) {
 					if(cbLoadStringsInit.Checked) 
@@ -377,7 +377,8 @@ namespace myApp {
 			if(cbUseMatchLogStrings.Checked)
 			{
 				foreach (MatchLog lineExt in result) {
-					if(lineExt.cmd == "lmove")
+					// like a logged file move, a rename replays only while the old key is still discarded
+					if(lineExt.cmd == "lmove" && setOfLocalisedDataOld.keyExists(lineExt.old))
 						MoveKey(lineExt.org, lineExt.old, true);
 				}
 				cbUseMatchLogStrings.Checked = false;
