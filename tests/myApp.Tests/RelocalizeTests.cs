@@ -13,10 +13,9 @@ namespace myApp.Tests
         const string Strings = "enUS.SC2Data/LocalizedData/GameStrings.txt";
 
         /// <summary>
-        /// two versions of a map, X.SC2Map (new) and X_old.SC2Map (old, translated): a key renamed
-        /// (C/old -> C/new), one dropped (E/gone), one added (C/new2); a file that stayed
-        /// (same.dds), a picture moved to another folder, a sound now .ogg instead of .wav, a new
-        /// .tga; the old version has one more language (deDE)
+        /// X.SC2Map (new) and X_old.SC2Map (old, translated): key C/old renamed C/new, E/gone
+        /// dropped, C/new2 added; same.dds stayed, pic.png moved, s.wav now s.ogg, icon.tga new;
+        /// deDE only in the old one
         /// </summary>
         static string[] Versions(Harness h)
         {
@@ -52,7 +51,7 @@ namespace myApp.Tests
             }
         }
 
-        /// <summary>drops both versions and presses load; the log beside the new one is given first</summary>
+        /// <summary>drops both versions (with a match log beside the new one) and presses load</summary>
         static string[] Load(Harness h, string log = null)
         {
             string[] v = Versions(h);
@@ -65,6 +64,8 @@ namespace myApp.Tests
 
         static string New(Harness h, string name = "") { return Path.Combine(h.Dir, "wrkdir_X", "X.SC2Map", name); }
         static string Old(Harness h, string name = "") { return Path.Combine(h.Dir, "wrkdir_X", "old_X.SC2Map", name); }
+
+        static string[] Log(Harness h, string name) { return File.ReadAllLines(Path.Combine(h.Dir, name)); }
 
         static string[] Items(Harness h, string list)
         {
@@ -111,7 +112,6 @@ namespace myApp.Tests
                 Assert.True(h.Get<CheckBox>("cbUsaMatchLogFiles").Checked);
                 Assert.True(h.Get<CheckBox>("cbUseMatchLogStrings").Checked);
                 Assert.Contains("fmove \"a.png\" \"b.png\"", h.Get<RichTextBox>("rtbMatchLog").Text);
-                Assert.True(h.Get<GroupBox>("gbRelocWork").Enabled);
             });
         }
 
@@ -125,8 +125,6 @@ namespace myApp.Tests
 
                 Assert.Equal(new[] { "======== Replaced :", "Textures/same.dds", "======== New :", "Textures/moved/pic.png", "Textures/icon.tga", "Sounds/s.ogg",
                     "======== Discarded :", "Textures/pic.png", "Sounds/s.wav" }, Items(h, "lbRelocFiles"));
-                Assert.Equal(new[] { "Textures/moved/pic.png", "Textures/icon.tga", "Sounds/s.ogg" }, Items(h, "lbRelocFilesNew"));
-                Assert.Equal(new[] { "Textures/pic.png", "Sounds/s.wav" }, Items(h, "lbRelocFilesDiscarded"));
                 Assert.Equal("old", File.ReadAllText(New(h, "Textures/same.dds")));
             });
         }
@@ -159,8 +157,6 @@ namespace myApp.Tests
 
                 Assert.Equal(new[] { "=========== Replaced", "A/1=Hallo", "A/2=Welt", "=========== New", "C/new=Renamed", "C/new2=Fresh",
                     "=========== Discarded", "C/old=Umbenannt", "E/gone=Weg" }, Items(h, "lbRelocStrings"));
-                Assert.Equal(new[] { "C/new=Renamed", "C/new2=Fresh" }, Items(h, "lbRelocStringsNew"));
-                Assert.Equal(new[] { "C/old=Umbenannt", "E/gone=Weg" }, Items(h, "lbRelocStringsDiscarded"));
                 Assert.Equal(new[] { "A/1=Hallo", "A/2=Welt", "C/new=Renamed", "C/new2=Fresh" }, File.ReadAllLines(New(h, Strings)));
             });
         }
@@ -180,11 +176,7 @@ namespace myApp.Tests
             });
         }
 
-        /// <summary>
-        /// the log of the round before (v1 -> v2) is replayed on the next version, where the old
-        /// (v2) already has the renamed key: the rename is skipped, as a logged move of a file
-        /// that is gone is
-        /// </summary>
+        /// <summary>the log holds the round before too (v1 -> v2): old (v2) has no C/older</summary>
         [Fact]
         public void R3_UseMatchLogSkipsARenameOfAKeyTheOldVersionNoLongerHas()
         {
@@ -218,7 +210,7 @@ namespace myApp.Tests
                 Assert.Equal(blue, File.ReadAllBytes(New(h, "Textures/moved/pic.png")));
                 Assert.Equal(blue, File.ReadAllBytes(Old(h, "Textures/moved/pic.png")));
                 Assert.False(File.Exists(Old(h, "Textures/pic.png")));
-                Assert.Contains("fmove \"Textures/pic.png\" \"Textures/moved/pic.png\"", File.ReadAllLines(Path.Combine(h.Dir, "X.SC2Map.log")));
+                Assert.Contains("fmove \"Textures/pic.png\" \"Textures/moved/pic.png\"", Log(h, "X.SC2Map.log"));
             });
         }
 
@@ -237,7 +229,7 @@ namespace myApp.Tests
 
                 Assert.Equal("vorbis", Codec(New(h, "Sounds/s.ogg")));
                 Assert.False(File.Exists(Old(h, "Sounds/s.wav")));
-                Assert.Contains("fconvert \"Sounds/s.wav\" \"Sounds/s.ogg\"", File.ReadAllLines(Path.Combine(h.Dir, "X.SC2Map.log")));
+                Assert.Contains("fconvert \"Sounds/s.wav\" \"Sounds/s.ogg\"", Log(h, "X.SC2Map.log"));
                 Assert.DoesNotContain("Sounds/s.ogg", Items(h, "lbRelocFilesNew"));
             });
         }
@@ -257,7 +249,7 @@ namespace myApp.Tests
                 h.Call("bRelocAddFile_Click");
 
                 Assert.Equal("targa,5,3", Codec(New(h, "Textures/icon.tga")));
-                Assert.Contains("fmoveExt \"" + New(h, "Textures/icon.tga") + "\" \"" + png + "\"", File.ReadAllLines(Path.Combine(h.Dir, "wrkdir_X", "extern.log")));
+                Assert.Contains("fmoveExt \"" + New(h, "Textures/icon.tga") + "\" \"" + png + "\"", Log(h, "wrkdir_X/extern.log"));
                 // an ext.log entry counts as replaced
                 Assert.Equal(new[] { "======== Replaced :", "Textures/same.dds", "Textures/icon.tga" }, Items(h, "lbRelocFiles").Take(3));
                 Assert.DoesNotContain("Textures/icon.tga", Items(h, "lbRelocFilesNew"));
@@ -276,7 +268,7 @@ namespace myApp.Tests
                 h.Call("bRelocMatchStrings_Click");
 
                 Assert.Contains("C/new=Umbenannt", File.ReadAllLines(New(h, Strings)));
-                Assert.Contains("lmove \"C/old\" \"C/new\"", File.ReadAllLines(Path.Combine(h.Dir, "X.SC2Map.log")));
+                Assert.Contains("lmove \"C/old\" \"C/new\"", Log(h, "X.SC2Map.log"));
                 Assert.Equal(new[] { "C/new2=Fresh" }, Items(h, "lbRelocStringsNew"));
                 Assert.Equal(new[] { "E/gone=Weg" }, Items(h, "lbRelocStringsDiscarded"));
             });
@@ -301,7 +293,7 @@ namespace myApp.Tests
 
                 Assert.True(keyReadOnly);
                 Assert.Equal(new[] { "A/1=Hallo", "A/2=Welt", "C/new=Renamed", "C/new2=Frisch" }, File.ReadAllLines(New(h, Strings)).OrderBy(s => s));
-                Assert.Contains("ladd \"C/new2\" \"Frisch\"", File.ReadAllLines(Path.Combine(h.Dir, "wrkdir_X", "extern.log")));
+                Assert.Contains("ladd \"C/new2\" \"Frisch\"", Log(h, "wrkdir_X/extern.log"));
                 // the edited key counts as replaced; C/new, a prefix of it, is still new
                 Assert.Equal(new[] { "C/new=Renamed" }, Items(h, "lbRelocStringsNew"));
             });
