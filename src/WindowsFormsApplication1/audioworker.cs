@@ -208,12 +208,12 @@ namespace WindowsFormsApplication1
                 param += " -ar " + (cvsa.aSamplingRateInKHz * 1000);    //Set the sampling frequency of audio.
                 param += " -ac " + cvsa.aChannels;     //Set the number of audio channels.
 
-                // The dummy name "this.ogv" only supplies the target extension to check the source
-                // against.
                 if (vw.isCompatibleExt(Format, Format))
                 {
                     param += vw.getParameters(cvsa, Format);   //Keep the picture for a video slot.
                 }
+                // The dummy name "this.ogv" only supplies the target extension to check the source
+                // against.
                 else if (vw.isCompatible("this.ogv", path))
                 {
                     param += " -vn";   //Disable video if there is video in sound file.
