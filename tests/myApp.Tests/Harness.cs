@@ -66,8 +66,12 @@ namespace myApp.Tests
                 catch (Exception e) { error = e; }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromMinutes(2)))
+            {
+                throw new TimeoutException("the form did not finish within two minutes (a dialog left open?)");
+            }
             if (error != null)
             {
                 throw new Exception(error.Message, error);

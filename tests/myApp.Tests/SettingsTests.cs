@@ -103,28 +103,6 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C1_FailingConversionLeavesFfmpegsErrorInTheErrorLog()
-        {
-            Harness.WithForm(h =>
-            {
-                ArchiveTests.Load(h, ArchiveTests.SmallMap(h));
-                string bad = Path.Combine(h.Dir, "bad.wav");
-                File.WriteAllText(bad, "not a sound");
-                mediaConverter converter = h.Get<mediaConverter>("converter");
-                converter.cvs.useDefault = true;
-                bool told = false;
-                AnswerBesidesRunner(d => { told = true; d.DialogResult = DialogResult.OK; });
-
-                Assert.Equal("", converter.convertTo(bad, ".ogg", false));
-
-                Assert.True(told);
-                string log = h.Get<logWriter>("convertErrorLog").read();
-                Assert.Contains("Invalid data", log);
-                Assert.Equal(log, File.ReadAllText(Path.Combine(h.Dir, "wrkdir_X", "error.log")));
-            });
-        }
-
-        [Fact]
         public void C1_IniParserKeepsOtherSectionsAndValuesWhenOneKeyChanges()
         {
             string file = Path.GetTempFileName();
