@@ -14,13 +14,11 @@ namespace myApp.classes
     class mediaPlayer : audioworker
     {
         IntPtr handle;
-        Form owner;
         Process player;
 
         public void setHandle(IntPtr handle, Form owner)
         {
             this.handle = handle;
-            this.owner = owner;
         }
 
         public Boolean isAudio(String path)
