@@ -42,8 +42,7 @@ namespace WindowsFormsApplication1
         {
 
             FIBITMAP pic = new FIBITMAP();
-            // The native library sees real paths of this system, not backslashes.
-            pic = FreeImage.LoadEx(path.Replace('\\', Path.DirectorySeparatorChar));
+            pic = FreeImage.LoadEx(path);
             // The loaded FIBITMAP is never unloaded after the copy to a Bitmap is made.
             return FreeImage.GetBitmap(pic);
         }
@@ -84,10 +83,10 @@ namespace WindowsFormsApplication1
         public String convertTo(String path, String Format, Boolean replace = true)
         {
             FIBITMAP pic = new FIBITMAP();
-            pic = FreeImage.LoadEx(path.Replace('\\', Path.DirectorySeparatorChar));
+            pic = FreeImage.LoadEx(path);
 
             // SaveEx picks the output format from the target extension.
-            FreeImage.SaveEx(pic, path.Replace(Path.GetExtension(path), Format).Replace('\\', Path.DirectorySeparatorChar));
+            FreeImage.SaveEx(pic, path.Replace(Path.GetExtension(path), Format));
 
             //delete old file
             if (replace)

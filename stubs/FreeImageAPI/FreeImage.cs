@@ -80,9 +80,16 @@ namespace FreeImageAPI
         private static extern void ConvertToRawBits(IntPtr bits, IntPtr dib, int pitch, uint bpp,
             uint redMask, uint greenMask, uint blueMask, int topdown);
 
+        /// <summary>The native library sees real paths of this system, not the backslashes that Mono maps for managed code.</summary>
+        private static string SystemPath(string filename)
+        {
+            return filename.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+        }
+
         /// <summary>Loads a file, finding its format from its content or else from its name.</summary>
         public static FIBITMAP LoadEx(string filename)
         {
+            filename = SystemPath(filename);
             int fif = GetFileType(filename, 0);
             if (fif == FIF_UNKNOWN)
                 fif = GetFIFFromFilename(filename);
@@ -128,6 +135,7 @@ namespace FreeImageAPI
         /// <summary>Saves in the format named by the file's extension, converting the colour depth if needed.</summary>
         public static bool SaveEx(FIBITMAP dib, string filename)
         {
+            filename = SystemPath(filename);
             int fif = GetFIFFromFilename(filename);
             if (dib.IsNull || fif == FIF_UNKNOWN || FIFSupportsWriting(fif) == 0)
                 return false;
