@@ -85,8 +85,11 @@ namespace WindowsFormsApplication1
             FIBITMAP pic = new FIBITMAP();
             pic = FreeImage.LoadEx(path);
 
-            // SaveEx picks the output format from the target extension.
-            FreeImage.SaveEx(pic, path.Replace(Path.GetExtension(path), Format));
+            // SaveEx picks the output format from the target extension; a format it cannot write gives "" and keeps the old file.
+            if (!FreeImage.SaveEx(pic, path.Replace(Path.GetExtension(path), Format)))
+            {
+                return "";
+            }
 
             //delete old file
             if (replace)

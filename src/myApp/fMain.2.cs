@@ -398,6 +398,9 @@ namespace myApp {
 		/// </summary>
 		void gbRelocWork_EnabledChanged(object sender, EventArgs e)
 		{
+			// under Mono a modal dialog disables the whole form: keep the list and the chosen language
+			if(!Enabled) return;
+			object chosen = cbRelocLang.SelectedItem;
 			cbRelocLang.Items.Clear();
 			if(gbRelocWork.Enabled) {
 				string[] dirs = Directory.GetDirectories(pCompoDirOld, "*.SC2Data");
@@ -412,6 +415,7 @@ namespace myApp {
 						cbRelocLang.SelectedIndex = 0;
 					}
 				}
+				if(chosen != null && cbRelocLang.Items.Contains(chosen)) cbRelocLang.SelectedItem = chosen;
 			}
 		}
 		

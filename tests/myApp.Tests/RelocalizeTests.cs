@@ -15,7 +15,7 @@ namespace myApp.Tests
         /// <summary>
         /// X.SC2Map (new) and X_old.SC2Map (old, translated): key C/old renamed C/new, E/gone
         /// dropped, C/new2 added; same.dds stayed, pic.png moved, s.wav now s.ogg, icon.tga new;
-        /// deDE only in the old one
+        /// deDE in both
         /// </summary>
         static string[] Versions(Harness h)
         {
@@ -23,6 +23,7 @@ namespace myApp.Tests
             Write(n, Strings, "A/1=Hello\r\nA/2=World\r\nC/new=Renamed\r\nC/new2=Fresh\r\n");
             Write(o, Strings, "A/1=Hallo\r\nA/2=Welt\r\nC/old=Umbenannt\r\nE/gone=Weg\r\n");
             Write(o, "deDE.SC2Data/LocalizedData/GameStrings.txt", "A/1=Hallo\r\n");
+            Write(n, "deDE.SC2Data/LocalizedData/GameStrings.txt", "A/1=Hello\r\n");
             Write(o, "Base.SC2Data/GameData/x.xml", "<x/>");
             Write(n, "Textures/same.dds", "new");
             Write(o, "Textures/same.dds", "old");
@@ -234,6 +235,26 @@ namespace myApp.Tests
             });
         }
 
+        /// <summary>FreeImage only reads DDS: the conversion fails and the old file stays</summary>
+        [Fact]
+        public void R4_ConvertIntoAFormatThatCannotBeWrittenKeepsTheOldFile()
+        {
+            Harness.WithForm(h =>
+            {
+                Load(h);
+                File.WriteAllText(New(h, "Textures/pic.dds"), "new");
+                h.Call("bRelocFiles_Click");
+                Select(h, "lbRelocFilesNew", "Textures/pic.dds");
+                Select(h, "lbRelocFilesDiscarded", "Textures/pic.png");
+                h.Call("bRelocConvertItems_Click");
+
+                Assert.True(File.Exists(Old(h, "Textures/pic.png")));
+                string log = Path.Combine(h.Dir, "X.SC2Map.log");
+                Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("fconvert"));
+                Assert.Contains("Textures/pic.dds", Items(h, "lbRelocFilesNew"));
+            });
+        }
+
         [Fact]
         public void R5_AddFileFromOutsideConvertsItIntoTheNewEntryAndLogsIt()
         {
@@ -296,6 +317,26 @@ namespace myApp.Tests
                 Assert.Contains("ladd \"C/new2\" \"Frisch\"", Log(h, "wrkdir_X/extern.log"));
                 // the edited key counts as replaced; C/new, a prefix of it, is still new
                 Assert.Equal(new[] { "C/new=Renamed" }, Items(h, "lbRelocStringsNew"));
+            });
+        }
+
+        /// <summary>under Mono a dialog disables and re-enables the form, which refills the language box</summary>
+        [Fact]
+        public void R6_ADialogKeepsTheChosenLanguageAndTheEditLandsInIt()
+        {
+            Harness.WithForm(h =>
+            {
+                Load(h);
+                ComboBox lang = h.Get<ComboBox>("cbRelocLang");
+                string second = (string)lang.Items[1];
+                lang.SelectedItem = second;
+                h.Call("bRelocStrings_Click");
+                h.Get<ListBox>("lbRelocStrings").SelectedItem = "A/1=Hallo";
+                Harness.Answer(d => { Harness.Get<RichTextBox>(d, "rtbValue").Text = "Servus"; d.DialogResult = DialogResult.OK; });
+                h.Call("lbRelocStrings_DoubleClick");
+
+                Assert.Equal(second, lang.SelectedItem);
+                Assert.Contains("A/1=Servus", File.ReadAllLines(New(h, second + ".SC2Data/LocalizedData/GameStrings.txt")));
             });
         }
 
