@@ -752,7 +752,8 @@ namespace myApp {
 			updateController1.downloadUpdatesProgressChanged -= new updateSystemDotNet.downloadUpdatesProgressChangedEventHandler(upctrlMain_downloadUpdatesProgressChanged);
 			// if error appear
 			if (e.Error != null) { throw e.Error; }
-			// save new version
+			// save new version into settings.ini as it is now
+			ini = new Wrapper.IniParser(pIni);
 			ini.AddSetting("custom", "version", updateController1.releaseInfo.Version);
 			ini.SaveSettings();
 			// applying files

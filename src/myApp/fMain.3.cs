@@ -108,12 +108,15 @@ namespace myApp
 
         private void bDownloadVLC_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.videolan.org/vlc/");
+            // Mono cannot start an address: off Windows it goes to xdg-open, as mediaPlayer.play does for videos
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) Process.Start("http://www.videolan.org/vlc/");
+            else Process.Start("xdg-open", "http://www.videolan.org/vlc/");
         }
 
         private void cbUpdateNightly_CheckedChanged(object sender, EventArgs e)
         {
-            // Saved on every toggle, as "True" or "False".
+            // Saved on every toggle, as "True" or "False", into settings.ini as it is now.
+            ini = new IniParser(pIni);
             ini.AddSetting("custom", "nightly", cbUpdateNightly.Checked.ToString());
 
             ini.SaveSettings();

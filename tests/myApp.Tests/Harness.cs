@@ -191,6 +191,30 @@ namespace myApp.Tests
             }
         }
 
+        /// <summary>runs the body with an environment variable set, restoring it after</summary>
+        public static void WithEnv(string name, string value, Action body)
+        {
+            string before = Environment.GetEnvironmentVariable(name);
+            Environment.SetEnvironmentVariable(name, value);
+            try { body(); }
+            finally { Environment.SetEnvironmentVariable(name, before); }
+        }
+
+        /// <summary>
+        /// runs the body with a stand-in for the command first on PATH, and gives the arguments
+        /// the command was started with, one a line (none when it was not started within 10 s)
+        /// </summary>
+        public string[] Recording(string command, Action body)
+        {
+            string bin = Directory.CreateDirectory(Path.Combine(Dir, "bin_" + command)).FullName;
+            string args = Path.Combine(bin, "args");
+            File.WriteAllText(Path.Combine(bin, command), "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"" + args + ".part\"; mv \"" + args + ".part\" \"" + args + "\"\n");
+            Run("chmod", "+x \"" + Path.Combine(bin, command) + "\"");
+            WithEnv("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"), body);
+            for (int i = 0; i < 200 && !File.Exists(args); i++) Thread.Sleep(50);
+            return File.Exists(args) ? File.ReadAllLines(args) : new string[0];
+        }
+
         static string Which(string exe)
         {
             return Environment.GetEnvironmentVariable("PATH").Split(':').Select(d => Path.Combine(d, exe)).First(File.Exists);

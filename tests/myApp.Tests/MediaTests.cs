@@ -152,7 +152,7 @@ namespace myApp.Tests
                 Assert.Contains("codec_name=theora", probe);
                 Assert.Contains("r_frame_rate=15/1", probe);
                 Assert.Equal("", h.Get<RichTextBox>("rtbErrors").Text);
-                h.Call("bLocVideoPreView_Click");
+                Assert.Equal(slot, h.Recording("vlc", () => h.Call("bLocVideoPreView_Click")).Last());
                 h.Call("bLocalizeVideoStop_Click");
             });
         }
@@ -213,29 +213,34 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L7_SettingsDialogCancelStopsOkUsesEnteredValuesIgnoreTheDefaults()
+        public void L7_SettingsDialogIgnoreUsesTheDefaultsOkTheEnteredValuesCancelStops()
         {
             Harness.WithForm(h =>
             {
+                Settings(h, false, 44, 150);
                 string slot = Open(h, "enUS.SC2Data/LocalizedData/Sounds/a.ogg", Ogg);
-                byte[] before = File.ReadAllBytes(slot);
                 string wav = Make(h, "b.wav", Wav);
-
-                AnswerAfterFfmpeg(f => f.DialogResult = DialogResult.Cancel);
-                h.DropOn("tabmusic", wav);
-                Assert.Equal(before, File.ReadAllBytes(slot));
-
-                AnswerAfterFfmpeg(f =>
-                {
-                    Harness.Get<NumericUpDown>(f, "nSamplingRate").Value = 11;
-                    Harness.Call(f, "bOk_Click");
-                });
-                h.DropOn("tabmusic", wav);
-                Assert.Contains("sample_rate=11000", Probe(slot));
+                decimal fps = 0;
 
                 AnswerAfterFfmpeg(f => f.DialogResult = DialogResult.Ignore);
                 h.DropOn("tabmusic", wav);
                 Assert.Contains("sample_rate=44000", Probe(slot));
+
+                // the dialog now shows the saved settings, fps 150 among them
+                AnswerAfterFfmpeg(f =>
+                {
+                    fps = Harness.Get<NumericUpDown>(f, "nFPS").Value;
+                    Harness.Get<NumericUpDown>(f, "nSamplingRate").Value = 11;
+                    Harness.Call(f, "bOk_Click");
+                });
+                h.DropOn("tabmusic", wav);
+                Assert.Equal(150, fps);
+                Assert.Contains("sample_rate=11000", Probe(slot));
+
+                byte[] before = File.ReadAllBytes(slot);
+                AnswerAfterFfmpeg(f => f.DialogResult = DialogResult.Cancel);
+                h.DropOn("tabmusic", wav);
+                Assert.Equal(before, File.ReadAllBytes(slot));
             });
         }
     }

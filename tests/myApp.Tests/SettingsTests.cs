@@ -29,15 +29,6 @@ namespace myApp.Tests
             }
         }
 
-        /// <summary>runs the body with an environment variable set, restoring it after</summary>
-        static void WithEnv(string name, string value, Action body)
-        {
-            string before = Environment.GetEnvironmentVariable(name);
-            Environment.SetEnvironmentVariable(name, value);
-            try { body(); }
-            finally { Environment.SetEnvironmentVariable(name, before); }
-        }
-
         /// <summary>answers the next dialog that is not fileRunner's "converting..." window</summary>
         static void AnswerBesidesRunner(Action<Form> answer)
         {
@@ -160,7 +151,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C2_RecheckFindsVlcOnThePathOrSaysNotFound()
+        public void C2_RecheckFindsVlcOnThePathOrSaysNotFoundAndGetOpensVlcsPage()
         {
             Harness.WithForm(h =>
             {
@@ -169,12 +160,14 @@ namespace myApp.Tests
                 string without = Directory.CreateDirectory(Path.Combine(h.Dir, "empty")).FullName;
                 Label dir = h.Get<Label>("lVLCDir");
 
-                WithEnv("PATH", withVlc + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"), () => h.Call("bCheckVLC_Click"));
+                Harness.WithEnv("PATH", withVlc + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"), () => h.Call("bCheckVLC_Click"));
                 Assert.Equal(withVlc, dir.Text);
                 Assert.Equal("", h.Get<Label>("lLocVideoVLCstat").Text);
 
-                WithEnv("PATH", without, () => h.Call("bCheckVLC_Click"));
+                Harness.WithEnv("PATH", without, () => h.Call("bCheckVLC_Click"));
                 Assert.Equal("VLC not found", dir.Text);
+
+                Assert.Equal(new[] { "http://www.videolan.org/vlc/" }, h.Recording("xdg-open", () => h.Call("bDownloadVLC_Click")));
             });
         }
 
@@ -184,8 +177,11 @@ namespace myApp.Tests
             Harness.WithForm(h =>
             {
                 string file = Path.Combine(h.Dir, "settings.ini");
+                h.Get<NumericUpDown>("vFPS").Value = 25;
+                h.Call("bSaveVideoSettings_Click");
                 h.Get<CheckBox>("cbUpdateNightly").Checked = true;
                 Assert.Equal("True", new IniParser(file).GetSetting("custom", "nightly"));
+                Assert.Equal("25", new IniParser(file).GetSetting("convert", "Video_FPS"));
 
                 // a stored 1.0.8.x is replaced by the running version; any other stays and is checked against
                 foreach (string[] stored in new[] { new[] { "1.0.8.1", "1.0.9.10" }, new[] { "1.0.9.5", "1.0.9.5" } })
@@ -230,7 +226,7 @@ namespace myApp.Tests
                     d.DialogResult = DialogResult.OK;
                 });
 
-                WithEnv("UPDATE_URL", server, () =>
+                Harness.WithEnv("UPDATE_URL", server, () =>
                 {
                     fMain.inDebugMode = false;
                     try

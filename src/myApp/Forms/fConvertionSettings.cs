@@ -28,10 +28,11 @@ namespace myApp.Forms {
             this.bIgnore = new System.Windows.Forms.Button();
             this.bCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.AddRow("sampling rate (kHz):", this.nSamplingRate, 0, 192);
-            this.AddRow("channels:", this.nChannels, 1, 8);
-            this.AddRow("video bitrate (kbps):", this.nBitrate, 1, 100000);
-            this.AddRow("video fps:", this.nFPS, 1, 120);
+            // the Settings tab's limits (fMain.Designer.cs), so any saved setting can be shown
+            this.AddRow("sampling rate (kHz):", this.nSamplingRate, 1, 1000);
+            this.AddRow("channels:", this.nChannels, 0, 20);
+            this.AddRow("video bitrate (kbps):", this.nBitrate, 1, 1000000);
+            this.AddRow("video fps:", this.nFPS, 15, 1000);
             this.AddRow("video filter:", this.tbFilter, 0, 0);
             // 
             // bOk

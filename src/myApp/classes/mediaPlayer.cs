@@ -56,7 +56,7 @@ namespace myApp.classes
             if (isVLCInstalled())
             {
                 String window = Environment.OSVersion.Platform == PlatformID.Win32NT ? "--drawable-hwnd=" : "--drawable-xid=";
-                player = Process.Start(Path.Combine(getVLCPath(), "vlc"), "--play-and-exit " + window + handle + " \"" + path + "\"");
+                player = Process.Start(Path.Combine(getVLCPath(), "vlc"), "--play-and-exit " + window + handle + " \"" + path.Replace('\\', Path.DirectorySeparatorChar) + "\"");
             }
             else if (isAudio(path))
             {
