@@ -530,10 +530,10 @@ this.bLocLoad.Click += new System.EventHandler(this.bLoadLoc_Click);
 // updateController1
 // 
 this.updateController1.AppName = "SC2-Translator";
-this.updateController1.ChangelogSource = "http://updates.example/trunk/ChangeLog.txt";
-this.updateController1.Host = "http://updates.example/downloads/update2.update";
+this.updateController1.ChangelogSource = "https://updates.example/trunk/ChangeLog.txt";
+this.updateController1.Host = "https://updates.example/downloads/update2.update";
 this.updateController1.MinimumVersion = 2;
-this.updateController1.UpdateListSource = "http://updates.example/trunk/update2.txt";
+this.updateController1.UpdateListSource = "https://updates.example/trunk/update2.txt";
 this.updateController1.updateFound += new updateSystemDotNet.updateFoundEventHandler(this.updateController1_updateFound);
 // 
 // updateCMS

@@ -733,7 +733,9 @@ namespace myApp {
 				tcOperations.SelectTab(tcOperations.TabPages.IndexOf(tabSettings));
 				updateController1.releaseInfo.Version = latestVersion;
 
-				// handlers
+				// handlers; the designer attaches them too, so they are detached first to run once
+				updateController1.downloadUpdatesCompleted -= upctrlMain_downloadUpdatesCompleted;
+				updateController1.downloadUpdatesProgressChanged -= upctrlMain_downloadUpdatesProgressChanged;
 				updateController1.downloadUpdatesCompleted += upctrlMain_downloadUpdatesCompleted;
 				updateController1.downloadUpdatesProgressChanged += upctrlMain_downloadUpdatesProgressChanged;
 				updateController1.downloadUpdates();
@@ -750,8 +752,8 @@ namespace myApp {
 			// release handler
 			updateController1.downloadUpdatesCompleted -= new updateSystemDotNet.downloadUpdatesCompletedEventHandler(upctrlMain_downloadUpdatesCompleted);
 			updateController1.downloadUpdatesProgressChanged -= new updateSystemDotNet.downloadUpdatesProgressChangedEventHandler(upctrlMain_downloadUpdatesProgressChanged);
-			// if error appear
-			if (e.Error != null) { throw e.Error; }
+			// if error appear, show it; nothing is saved or applied
+			if (e.Error != null) { MessageBox.Show("update download failed:\n" + e.Error.Message); return; }
 			// save new version into settings.ini as it is now
 			ini = new Wrapper.IniParser(pIni);
 			ini.AddSetting("custom", "version", updateController1.releaseInfo.Version);

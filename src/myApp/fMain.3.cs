@@ -45,10 +45,8 @@ namespace myApp
             updateController1.checkForUpdatesCompleted -= upctrlMain_checkForUpdatesCompleted;
             if (e.Error != null)
             {
-
-                // A failed update check is raised here, after the handler has already been
-                // detached.
-                throw e.Error;
+                // A failed update check (e.g. offline) is shown; the program goes on.
+                MessageBox.Show("update check failed:\n" + e.Error.Message);
             }
         }
         #endregion Update Handling

@@ -2148,7 +2148,7 @@ namespace myApp
 
             this.updateController1.requestElevation = true;
             this.updateController1.restartApplication = true;
-            this.updateController1.updateUrl = "http://updates.example/files/sc2/translate/";
+            this.updateController1.updateUrl = "https://updates.example/files/sc2/translate/";
             this.updateController1.checkForUpdatesCompleted += new updateSystemDotNet.checkForUpdatesCompletedEventHandler(this.upctrlMain_checkForUpdatesCompleted);
             this.updateController1.downloadUpdatesCompleted += new updateSystemDotNet.downloadUpdatesCompletedEventHandler(this.upctrlMain_downloadUpdatesCompleted);
             this.updateController1.downloadUpdatesProgressChanged += new updateSystemDotNet.downloadUpdatesProgressChangedEventHandler(this.upctrlMain_downloadUpdatesProgressChanged);

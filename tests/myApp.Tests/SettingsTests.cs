@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
@@ -254,6 +255,52 @@ namespace myApp.Tests
                 {
                     again.Dispose();
                 }
+            });
+        }
+
+        /// <summary>the server has no update list, then a list whose file it lacks</summary>
+        [Fact]
+        public void C3_AFailedCheckOrDownloadIsShownOnceAndNothingIsApplied()
+        {
+            Harness.WithForm(h =>
+            {
+                string server = Directory.CreateDirectory(Path.Combine(h.Dir, "server")).FullName;
+                List<string> shown = new List<string>();
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+                answer.Tick += (s, e) =>
+                {
+                    Form d = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (d != null) { shown.Add(d.GetType().Name); d.DialogResult = DialogResult.OK; }
+                };
+                answer.Start();
+                Harness.WithEnv("UPDATE_URL", server, () =>
+                {
+                    fMain.inDebugMode = false;
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new PumpContext());
+                    try
+                    {
+                        foreach (int boxes in new[] { 1, 3 })
+                        {
+                            if (boxes == 3) File.WriteAllText(Path.Combine(server, "updates.txt"), "9.1.0.0\tFinal\tmissing.txt\tBetter\n");
+                            using (fMain again = new fMain())
+                            {
+                                again.Show();
+                                PumpUntil(() => shown.Count == boxes);
+                                DateTime settle = DateTime.Now.AddSeconds(1);
+                                PumpUntil(() => DateTime.Now > settle);
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        answer.Dispose();
+                        WindowsFormsSynchronizationContext.AutoInstall = true;
+                        fMain.inDebugMode = true;
+                    }
+                });
+                Assert.Equal(new[] { "MessageBoxForm", "fUpdate", "MessageBoxForm" }, shown);
+                Assert.Equal("1.0.9.10", new IniParser(Path.Combine(h.Dir, "settings.ini")).GetSetting("custom", "version"));
             });
         }
 
