@@ -53,8 +53,8 @@ namespace WindowsFormsApplication1
         internal logWriter error = new logWriter();
 
         /// <summary>
-        /// stopSound disposes this engine and playSound replaces it, so after a stop it must not be
-        /// used until the next non-mp3 playSound.
+        /// stopSound disposes this engine and sets it to null; the next non-mp3 playSound makes a
+        /// new one.
         /// </summary>
         ISoundEngine soundEngine = new ISoundEngine();
         WindowsMediaPlayer mp3player = new WMPLib.WindowsMediaPlayer();
@@ -338,13 +338,17 @@ namespace WindowsFormsApplication1
             //irrklang end sound
             if (currentlyPlayingSound != null)
             {
-                // The handle is disposed but never set to null, so a later stopSound disposes it
-                // again.
+                // disposed once; a later stopSound finds null
                 currentlyPlayingSound.Dispose();
+                currentlyPlayingSound = null;
             }
-            soundEngine.StopAllSounds();
-            soundEngine.RemoveAllSoundSources();
-            soundEngine.Dispose();
+            if (soundEngine != null)
+            {
+                soundEngine.StopAllSounds();
+                soundEngine.RemoveAllSoundSources();
+                soundEngine.Dispose();
+                soundEngine = null;
+            }
         }
     }
 }

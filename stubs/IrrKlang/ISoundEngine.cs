@@ -1,5 +1,7 @@
 // Stand-in for the irrKlang sound engine (a sound device library for Windows): no sound is
-// made. It keeps the sounds it was asked to play and forgets them when they are stopped.
+// made. It keeps the sounds it was asked to play and forgets them when they are stopped; like the
+// native engine, it cannot be used once it is disposed.
+using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -8,10 +10,20 @@ namespace IrrKlang
     public class ISoundEngine
     {
         readonly List<ISound> sounds = new List<ISound>();
+        bool disposed;
+
+        void CheckDisposed()
+        {
+            if (disposed)
+            {
+                throw new ObjectDisposedException("ISoundEngine");
+            }
+        }
 
         /// <summary>Starts a sound; null when the file cannot be read.</summary>
         public ISound Play2D(string soundFileName)
         {
+            CheckDisposed();
             if (!File.Exists(soundFileName))
             {
                 return null;
@@ -23,6 +35,7 @@ namespace IrrKlang
 
         public void StopAllSounds()
         {
+            CheckDisposed();
             foreach (ISound sound in sounds)
             {
                 sound.Stop();
@@ -35,10 +48,14 @@ namespace IrrKlang
             sounds.Clear();
         }
 
-        /// <summary>Safe to call more than once, and the other calls stay safe after it.</summary>
+        /// <summary>Safe to call more than once; the other calls throw after it.</summary>
         public void Dispose()
         {
-            RemoveAllSoundSources();
+            if (!disposed)
+            {
+                RemoveAllSoundSources();
+                disposed = true;
+            }
         }
     }
 
