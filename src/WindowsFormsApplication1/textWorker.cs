@@ -41,6 +41,7 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Each line is split at its first '='; for "a=b=c" the key is "a" and the value is "b=c".
+        /// Lines without '=' are passed over.
         /// </summary>
         public List<iniItem> getIniData(String path)
         {
@@ -53,6 +54,12 @@ namespace WindowsFormsApplication1
 
                 //for all characters search 'equal'
                 int eq = kvp.IndexOf("=");
+
+                //a line without 'equal' (e.g. a blank line) holds no pair
+                if (eq < 0)
+                {
+                    continue;
+                }
 
                 //split string
                 String key = kvp.Substring(0, eq);

@@ -14,14 +14,14 @@ namespace myApp.Tests
 
         /// <summary>
         /// X.SC2Map (new) and X_old.SC2Map (old, translated): key C/old renamed C/new, E/gone
-        /// dropped, C/new2 added; same.dds stayed, pic.png moved, s.wav now s.ogg, icon.tga new;
-        /// deDE in both
+        /// dropped, C/new2 added (old strings hold a blank line); same.dds stayed, pic.png moved,
+        /// s.wav now s.ogg, icon.tga new; deDE in both
         /// </summary>
         static string[] Versions(Harness h)
         {
             string n = Path.Combine(h.Dir, "n"), o = Path.Combine(h.Dir, "o");
             Write(n, Strings, "A/1=Hello\r\nA/2=World\r\nC/new=Renamed\r\nC/new2=Fresh\r\n");
-            Write(o, Strings, "A/1=Hallo\r\nA/2=Welt\r\nC/old=Umbenannt\r\nE/gone=Weg\r\n");
+            Write(o, Strings, "A/1=Hallo\r\nA/2=Welt\r\n\r\nC/old=Umbenannt\r\nE/gone=Weg\r\n");
             Write(o, "deDE.SC2Data/LocalizedData/GameStrings.txt", "A/1=Hallo\r\n");
             Write(n, "deDE.SC2Data/LocalizedData/GameStrings.txt", "A/1=Hello\r\n");
             Write(o, "Base.SC2Data/GameData/x.xml", "<x/>");
