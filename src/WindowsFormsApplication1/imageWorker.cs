@@ -43,8 +43,10 @@ namespace WindowsFormsApplication1
 
             FIBITMAP pic = new FIBITMAP();
             pic = FreeImage.LoadEx(path);
-            // The loaded FIBITMAP is never unloaded after the copy to a Bitmap is made.
-            return FreeImage.GetBitmap(pic);
+            // GetBitmap makes a managed copy, so the loaded FIBITMAP is unloaded after it.
+            Image image = FreeImage.GetBitmap(pic);
+            FreeImage.Unload(pic);
+            return image;
         }
 
         ///<summary>
@@ -86,7 +88,10 @@ namespace WindowsFormsApplication1
             pic = FreeImage.LoadEx(path);
 
             // SaveEx picks the output format from the target extension; a format it cannot write gives "" and keeps the old file.
-            if (!FreeImage.SaveEx(pic, path.Replace(Path.GetExtension(path), Format)))
+            // The loaded FIBITMAP is unloaded once it is saved.
+            Boolean saved = FreeImage.SaveEx(pic, path.Replace(Path.GetExtension(path), Format));
+            FreeImage.Unload(pic);
+            if (!saved)
             {
                 return "";
             }

@@ -98,6 +98,13 @@ namespace FreeImageAPI
             return new FIBITMAP(Load(fif, filename, 0));
         }
 
+        /// <summary>Frees the native bitmap; an empty handle is passed over.</summary>
+        public static void Unload(FIBITMAP dib)
+        {
+            if (!dib.IsNull)
+                Unload(dib.Data);
+        }
+
         /// <summary>Makes a managed 32-bit copy of the picture, top row first.</summary>
         public static Bitmap GetBitmap(FIBITMAP dib)
         {
