@@ -574,8 +574,9 @@ namespace myApp {
 				emp2.Add(lbRelocFilesDiscarded.Items[idx].ToString());
 			}
 			int chk;
+			// after a failed conversion the remaining items are left
+			bool fail = false;
 			foreach (string ext1 in emp1) {
-				bool fail = false;
 				if(fail == false) {
 					chk = -1;
 					chk = emp2.IndexOfStringContains(Path.GetFileNameWithoutExtension(ext1)+".");

@@ -235,20 +235,24 @@ namespace myApp.Tests
             });
         }
 
-        /// <summary>FreeImage only reads DDS: the conversion fails and the old file stays</summary>
+        /// <summary>FreeImage only reads DDS: the conversion fails, the old file stays and the sound after it is left</summary>
         [Fact]
         public void R4_ConvertIntoAFormatThatCannotBeWrittenKeepsTheOldFile()
         {
             Harness.WithForm(h =>
             {
                 Load(h);
+                UseStandardSettings(h);
                 File.WriteAllText(New(h, "Textures/pic.dds"), "new");
                 h.Call("bRelocFiles_Click");
                 Select(h, "lbRelocFilesNew", "Textures/pic.dds");
+                Select(h, "lbRelocFilesNew", "Sounds/s.ogg");
                 Select(h, "lbRelocFilesDiscarded", "Textures/pic.png");
+                Select(h, "lbRelocFilesDiscarded", "Sounds/s.wav");
                 h.Call("bRelocConvertItems_Click");
 
                 Assert.True(File.Exists(Old(h, "Textures/pic.png")));
+                Assert.True(File.Exists(Old(h, "Sounds/s.wav")));
                 string log = Path.Combine(h.Dir, "X.SC2Map.log");
                 Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("fconvert"));
                 Assert.Contains("Textures/pic.dds", Items(h, "lbRelocFilesNew"));
