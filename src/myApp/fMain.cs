@@ -864,11 +864,12 @@ namespace myApp
                 for (int i = 0; i < allItems.Count; i++)
                 {
                     // Each line is matched to a trigger text ID by substring, and then taken out
-                    // so it is placed only once.
+                    // so it is placed only once; the next line moves into its index.
                     if (allItems[i].IndexOf(item) >= 0)
                     {
                         this.lbLocIniFileList.Items.Add(allItems[i]);
                         allItems.RemoveAt(i);
+                        i--;
                     }
                 }
             }
