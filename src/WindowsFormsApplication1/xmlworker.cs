@@ -37,8 +37,8 @@ namespace WindowsFormsApplication1
                     return el;
                 }
             }
-            // Callers dereference the result without checking; the resulting exceptions are
-            // swallowed by the empty catch blocks.
+            // Callers other than the parameter loops dereference the result without checking;
+            // the resulting exceptions are swallowed by the empty catch blocks.
             return null;
         }
 
@@ -61,14 +61,14 @@ namespace WindowsFormsApplication1
                     try
                     {
                         // An exception partway through keeps the ids found so far and skips the
-                        // remaining parameters of this call.
+                        // remaining parameters of this call; a missing parameter element throws none.
                         foreach (TriggerDataElementParameter param in getElementbyID(fc.Id).Parameter.ToList())
                         {
                             //param Element
                             TriggerDataElement paramEl = getElementbyID(param.Id);
 
-                            //check if valueType is text
-                            if (paramEl.ValueType != null)
+                            //check if valueType is text; a parameter whose element is missing is passed over
+                            if (paramEl != null && paramEl.ValueType != null)
                             {
                                 foreach (TriggerDataElementValueType evt in paramEl.ValueType)
                                 {
@@ -123,8 +123,8 @@ namespace WindowsFormsApplication1
                         //param Element
                         TriggerDataElement paramEl = getElementbyID(param.Id);
 
-                        //check if valueType is text
-                        if (paramEl.ValueType != null)
+                        //check if valueType is text; a parameter whose element is missing is passed over
+                        if (paramEl != null && paramEl.ValueType != null)
                         {
                             foreach (TriggerDataElementValueType evt in paramEl.ValueType)
                             {
@@ -203,20 +203,24 @@ namespace WindowsFormsApplication1
             //use xml serializer to read the xml file
             XmlSerializer x = new XmlSerializer(typeof(TriggerData));
 
-            // The file is opened for read and write by default and is not closed if
-            // deserialization throws.
-            FileStream fs = new FileStream(pXML, FileMode.Open);
-
-            //read file without resolving external entities
-            XmlReaderSettings settings = new XmlReaderSettings();
-            // DTDs are skipped and no external entities are resolved.
-            settings.DtdProcessing = DtdProcessing.Ignore;
-            settings.XmlResolver = null;
-            XmlReader reader = XmlReader.Create(fs, settings);
-            TriggerData writeList = x.Deserialize(reader) as TriggerData;
-
-            //close file stream
-            fs.Close();
+            // The file is opened for reading only and is closed even if deserialization throws.
+            FileStream fs = new FileStream(pXML, FileMode.Open, FileAccess.Read);
+            TriggerData writeList;
+            try
+            {
+                //read file without resolving external entities
+                XmlReaderSettings settings = new XmlReaderSettings();
+                // DTDs are skipped and no external entities are resolved.
+                settings.DtdProcessing = DtdProcessing.Ignore;
+                settings.XmlResolver = null;
+                XmlReader reader = XmlReader.Create(fs, settings);
+                writeList = x.Deserialize(reader) as TriggerData;
+            }
+            finally
+            {
+                //close file stream
+                fs.Close();
+            }
 
 
             //
