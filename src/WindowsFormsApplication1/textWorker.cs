@@ -47,28 +47,34 @@ namespace WindowsFormsApplication1
         {
             List<iniItem> l = new List<iniItem>();
             StreamReader sr = new StreamReader(path);
-            while (sr.EndOfStream != true)
+            try
             {
-                //key-value-pair
-                String kvp = sr.ReadLine();
-
-                //for all characters search 'equal'
-                int eq = kvp.IndexOf("=");
-
-                //a line without 'equal' (e.g. a blank line) holds no pair
-                if (eq < 0)
+                while (sr.EndOfStream != true)
                 {
-                    continue;
+                    //key-value-pair
+                    String kvp = sr.ReadLine();
+
+                    //for all characters search 'equal'
+                    int eq = kvp.IndexOf("=");
+
+                    //a line without 'equal' (e.g. a blank line) holds no pair
+                    if (eq < 0)
+                    {
+                        continue;
+                    }
+
+                    //split string
+                    String key = kvp.Substring(0, eq);
+                    String value = kvp.Substring(eq + 1, kvp.Length - eq - 1);
+
+                    //add dic item 
+                    l.Add(new iniItem(key, value));
                 }
-
-                //split string
-                String key = kvp.Substring(0, eq);
-                String value = kvp.Substring(eq + 1, kvp.Length - eq - 1);
-
-                //add dic item 
-                l.Add(new iniItem(key, value));
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
             return l;
         }
 
