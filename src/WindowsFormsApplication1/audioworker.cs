@@ -53,8 +53,8 @@ namespace WindowsFormsApplication1
         internal logWriter error = new logWriter();
 
         /// <summary>
-        /// stopSound disposes this engine and sets it to null; the next non-mp3 playSound makes a
-        /// new one.
+        /// Non-mp3 sounds play on this engine until stopSound disposes it and sets it to null; the
+        /// next non-mp3 playSound then makes a new one.
         /// </summary>
         ISoundEngine soundEngine = new ISoundEngine();
         WindowsMediaPlayer mp3player = new WMPLib.WindowsMediaPlayer();
@@ -317,7 +317,10 @@ namespace WindowsFormsApplication1
 
                 default:
                     //use the asynchronous sound play command
-                    soundEngine = new ISoundEngine();
+                    if (soundEngine == null)
+                    {
+                        soundEngine = new ISoundEngine();
+                    }
                     currentlyPlayingSound = soundEngine.Play2D(fPath);
 
                     break;
