@@ -122,10 +122,10 @@ namespace myApp
 
         private void bSendError_Click(object sender, EventArgs e)
         {
-            new freportError
+            using (freportError report = new freportError { errormsg = rtbErrors.Text ?? "" })
             {
-                errormsg = rtbErrors.Text ?? ""
-            }.ShowDialog();
+                report.ShowDialog();
+            }
         }
     }
 }
