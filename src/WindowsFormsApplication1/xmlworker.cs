@@ -37,8 +37,8 @@ namespace WindowsFormsApplication1
                     return el;
                 }
             }
-            // Callers other than the parameter loops dereference the result without checking;
-            // the resulting exceptions are swallowed by the empty catch blocks.
+            // Only the parameter loops check a parameter's element for null; the other results are
+            // dereferenced without checking, and those exceptions are swallowed by the empty catch blocks.
             return null;
         }
 
