@@ -483,7 +483,7 @@ namespace myApp
             this.cbLocLang.Name = "cbLocLang";
             this.cbLocLang.Size = new System.Drawing.Size(87, 25);
             this.cbLocLang.TabIndex = 3;
-            this.cbLocLang.SelectedIndexChanged += new System.EventHandler(this.cbLocLang_TextChanged);
+            this.cbLocLang.SelectedIndexChanged += new System.EventHandler(this.cbLocLang_SelectedIndexChanged);
             // 
             // tcLoc
             // 

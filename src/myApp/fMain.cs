@@ -376,7 +376,8 @@ namespace myApp
             string[] languages = Directory.GetDirectories(pCompoDir, "*.SC2Data");
             this.cbLocLang.Items.Clear();
             // Base.SC2Data is skipped. For "C:\m\wrkdir_X\X.SC2Map\enUS.SC2Data", the entry "enUS"
-            // is added. Setting SelectedIndex fires cbLocLang_TextChanged, which redraws the tree.
+            // is added. Setting SelectedIndex fires cbLocLang_SelectedIndexChanged, which redraws
+            // the tree.
             foreach (string item in languages)
             {
                 if (!item.Contains("Base.SC2Data"))
@@ -459,7 +460,7 @@ namespace myApp
         /// <summary>
         /// <para>redraw TreeView</para>
         /// </summary>
-        private void cbLocLang_TextChanged(object sender, EventArgs e)
+        private void cbLocLang_SelectedIndexChanged(object sender, EventArgs e)
         {
             LocReloadTree();
         }
