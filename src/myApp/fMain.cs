@@ -116,10 +116,10 @@ namespace myApp
         public void initConvertSettings()
         {
             this.vUseStd.Checked = settingsConvert.useDefault;
-            this.vChannels.Value = (decimal)settingsConvert.aChannels;
-            this.vSamplingRate.Value = (decimal)settingsConvert.aSamplingRateInKHz;
-            this.vFPS.Value = (decimal)settingsConvert.vFPS;
-            this.vBitrate.Value = (decimal)settingsConvert.vBitrateInKbps;
+            this.vChannels.Value = settingsConvert.aChannels;
+            this.vSamplingRate.Value = settingsConvert.aSamplingRateInKHz;
+            this.vFPS.Value = settingsConvert.vFPS;
+            this.vBitrate.Value = settingsConvert.vBitrateInKbps;
             this.vFilter.Text = settingsConvert.vFilter;
             this.converter.cvs = settingsConvert;
             this.bSaveVideoSettings.Enabled = false;
@@ -732,7 +732,7 @@ namespace myApp
         public void LocEditIniItem(string key, string value)
         {
             // delete selected line
-            int ok = this.lbLocIniFileList.SelectedIndex;
+            int selectedIndex = this.lbLocIniFileList.SelectedIndex;
             this.lbLocIniFileList.Items.RemoveAt(this.lbLocIniFileList.SelectedIndex);
 
             // change selected text
@@ -742,10 +742,10 @@ namespace myApp
             outString = outString.Replace("\n", "");
 
             // insert item at selected line
-            this.lbLocIniFileList.Items.Insert(ok, outString);
+            this.lbLocIniFileList.Items.Insert(selectedIndex, outString);
 
             // refresh selected line
-            this.lbLocIniFileList.SelectedIndex = ok;
+            this.lbLocIniFileList.SelectedIndex = selectedIndex;
 
             // save change
             this.bLocSaveIni.Enabled = true;
@@ -771,8 +771,8 @@ namespace myApp
             fIniItem popup = new fIniItem(keyStr, valueStr);
 
             // show and check fIniItem
-            DialogResult a = popup.ShowDialog(this);
-            if (a == DialogResult.OK)
+            DialogResult result = popup.ShowDialog(this);
+            if (result == DialogResult.OK)
             {
                 // edit selected text with popup data
                 LocEditIniItem(popup.key, popup.value);
@@ -827,13 +827,13 @@ namespace myApp
         {
             this.lLocSortProgress.Visible = true;
             // create action
-            var progressIndicator2 = new Action<string>(lLocSortProgress_UpdateLabel);
+            var progressIndicator = new Action<string>(lLocSortProgress_UpdateLabel);
 
             // create new xml worker and request triggers
-            xmlworker xx = new xmlworker(progressIndicator2);
+            xmlworker triggerReader = new xmlworker(progressIndicator);
             // Gives the text IDs in trigger order. The label callback is passed in so progress
             // shows during the scan.
-            List<string> triggerSrtOrder = xx.getTextIDsByOrder(pCompoDir + @"Triggers");
+            List<string> triggerSortOrder = triggerReader.getTextIDsByOrder(pCompoDir + @"Triggers");
 
             // create arrays from lbLocIniFileList
             List<string> allItems = new List<string>();
@@ -860,7 +860,7 @@ namespace myApp
             }
 
             // add triggers items
-            foreach (var item in triggerSrtOrder)
+            foreach (var item in triggerSortOrder)
             {
                 for (int i = 0; i < allItems.Count; i++)
                 {
