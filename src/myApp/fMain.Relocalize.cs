@@ -31,7 +31,7 @@ namespace myApp {
 		
 		void tbLoadOld_DragDrop(object sender, DragEventArgs e)
 		{
-			string[] droppedFilenames = (string[]) e.Data.GetData(DataFormats.FileDrop);;
+			string[] droppedFilenames = (string[]) e.Data.GetData(DataFormats.FileDrop);
 			pOrgOld = droppedFilenames[0];
 			
 			tbLoadOld.Text = pOrgOld;
@@ -156,24 +156,24 @@ namespace myApp {
 			var result = matchlog.getMatchLog();
 			string converted = "";
 			if(cbUsaMatchLogFiles.Checked) {
-				foreach (MatchLog lineExt in result) {
-					if(File.Exists(pCompoDirOld + lineExt.old))
+				foreach (MatchLog entry in result) {
+					if(File.Exists(pCompoDirOld + entry.old))
 					{
-						if(lineExt.cmd == "fmove")
-							MoveNCopy(lineExt.org, lineExt.old, true);
-						if(lineExt.cmd == "fconvert")
+						if(entry.cmd == "fmove")
+							MoveNCopy(entry.org, entry.old, true);
+						if(entry.cmd == "fconvert")
 						{
-							if(imageTool.isCompatible(lineExt.org, lineExt.old))
+							if(imageTool.isCompatible(entry.org, entry.old))
 							{		
-								converted = imageTool.convertTo(pCompoDirOld + lineExt.old, Path.GetExtension(lineExt.org), true);
-								CopyAfterConvert(lineExt.org, converted.Replace(pCompoDirOld, ""), lineExt.old, true);
+								converted = imageTool.convertTo(pCompoDirOld + entry.old, Path.GetExtension(entry.org), true);
+								CopyAfterConvert(entry.org, converted.Replace(pCompoDirOld, ""), entry.old, true);
 								
 							}
-							else if(mp.isCompatible(lineExt.org, lineExt.old))
+							else if(mp.isCompatible(entry.org, entry.old))
 							{
-								converted = converter.convertTo(pCompoDirOld + lineExt.old, Path.GetExtension(lineExt.org), true);
+								converted = converter.convertTo(pCompoDirOld + entry.old, Path.GetExtension(entry.org), true);
 								if(converted != "")
-									CopyAfterConvert(lineExt.org, converted.Replace(pCompoDirOld, ""), lineExt.old, true);
+									CopyAfterConvert(entry.org, converted.Replace(pCompoDirOld, ""), entry.old, true);
 								else
 									rtbErrors.Text = convertErrorLog.read();
 							}
@@ -206,26 +206,26 @@ namespace myApp {
 			
 			rtbMatchLog.Text = matchlog.read();
 			
-			List<string> list1 = new List<string>();
-			List<string> list2 = new List<string>();
+			List<string> filesNew = new List<string>();
+			List<string> filesOld = new List<string>();
 
 			foreach (string ext in clbRelocFileTypes.Items)
 			{
-				string[] entries1 = Directory.GetFiles(pCompoDir, ext, SearchOption.AllDirectories);
-				string[] entries2 = Directory.GetFiles(pCompoDirOld, ext, SearchOption.AllDirectories);
-				foreach (var entry1 in entries1)
+				string[] entriesNew = Directory.GetFiles(pCompoDir, ext, SearchOption.AllDirectories);
+				string[] entriesOld = Directory.GetFiles(pCompoDirOld, ext, SearchOption.AllDirectories);
+				foreach (var entryNew in entriesNew)
 				{
-					if(entry1.ToLower().IndexOf("minimap") < 0)
-						list1.Add(entry1.Replace(pCompoDir, ""));
+					if(entryNew.ToLower().IndexOf("minimap") < 0)
+						filesNew.Add(entryNew.Replace(pCompoDir, ""));
 				}
-				foreach (var entry2 in entries2)
+				foreach (var entryOld in entriesOld)
 				{
-					if(entry2.ToLower().IndexOf("minimap") < 0)
-						list2.Add(entry2.Replace(pCompoDirOld, ""));
+					if(entryOld.ToLower().IndexOf("minimap") < 0)
+						filesOld.Add(entryOld.Replace(pCompoDirOld, ""));
 				}
 			}
 			
-			foreach (string toreplace in list1)
+			foreach (string toreplace in filesNew)
 			{
 				int count = 0;
 				if (Directory.Exists(Path.GetDirectoryName(pCompoDirOld+toreplace)))
@@ -251,10 +251,10 @@ namespace myApp {
 			}
 			foreach (var item in listReplaced)
 			{
-				list1.Remove(item);
-				int index = list2.IndexOfToLower(item);
+				filesNew.Remove(item);
+				int index = filesOld.IndexOfToLower(item);
 				if(index >= 0)
-					list2.RemoveAt(index);
+					filesOld.RemoveAt(index);
 			}
 
 			
@@ -268,7 +268,7 @@ namespace myApp {
 				lbRelocFilesNew.Items.Add(item);
 			}
 			lbRelocFiles.Items.Add("======== Discarded :");
-			foreach (var item in list2) {
+			foreach (var item in filesOld) {
 				listDiscarded.Add(item);
 				lbRelocFiles.Items.Add(item);
 				lbRelocFilesDiscarded.Items.Add(item);
@@ -376,10 +376,10 @@ namespace myApp {
 			textControl.writeIniData(pGameStrings, setOfLocalisedDataNew);
 			if(cbUseMatchLogStrings.Checked)
 			{
-				foreach (MatchLog lineExt in result) {
+				foreach (MatchLog entry in result) {
 					// like a logged file move, a rename replays only while the old key is still discarded
-					if(lineExt.cmd == "lmove" && setOfLocalisedDataOld.keyExists(lineExt.old))
-						MoveKey(lineExt.org, lineExt.old, true);
+					if(entry.cmd == "lmove" && setOfLocalisedDataOld.keyExists(entry.old))
+						MoveKey(entry.org, entry.old, true);
 				}
 				cbUseMatchLogStrings.Checked = false;
 				compareKeys();
@@ -441,42 +441,41 @@ namespace myApp {
 			
 			if(lbRelocFilesNew.SelectedIndices.Count == lbRelocFilesDiscarded.SelectedIndices.Count)
 			{
-				List<string> emp1 = new List<string>();
-				List<string> emp2 = new List<string>();
-				int anz = lbRelocFilesNew.SelectedIndices.Count;
+				List<string> selectedNew = new List<string>();
+				List<string> selectedDiscarded = new List<string>();
+				int selectedCount = lbRelocFilesNew.SelectedIndices.Count;
 				foreach (int idx in lbRelocFilesNew.SelectedIndices) {
-					emp1.Add(lbRelocFilesNew.Items[idx].ToString());
+					selectedNew.Add(lbRelocFilesNew.Items[idx].ToString());
 				}
 				foreach (int idx in lbRelocFilesDiscarded.SelectedIndices) {
-					emp2.Add(lbRelocFilesDiscarded.Items[idx].ToString());
+					selectedDiscarded.Add(lbRelocFilesDiscarded.Items[idx].ToString());
 				}
-				int chk;
-				int count = 0;
-				int count2 = 0;
-				foreach (string ext1 in emp1) {
-					chk = -1;
-					if(emp2.IndexOfStringContains(Path.GetFileName(ext1)) >= 0)
-						count++;
+				int match;
+				int sameNameCount = 0;
+				int convertibleCount = 0;
+				foreach (string fileNew in selectedNew) {
+					if(selectedDiscarded.IndexOfStringContains(Path.GetFileName(fileNew)) >= 0)
+						sameNameCount++;
 					
-					chk = emp2.IndexOfStringContains(Path.GetFileNameWithoutExtension(ext1)+".");
-					if(chk >= 0)
+					match = selectedDiscarded.IndexOfStringContains(Path.GetFileNameWithoutExtension(fileNew)+".");
+					if(match >= 0)
 					{
-						string ext1t = Path.GetExtension(ext1);
-						string ext2t = Path.GetExtension(emp2[chk]);
-						if(checkExtClass(ext1t, ext2t))
-							count2++;
+						string extNew = Path.GetExtension(fileNew);
+						string extOld = Path.GetExtension(selectedDiscarded[match]);
+						if(checkExtClass(extNew, extOld))
+							convertibleCount++;
 					}
 				}
-				if(count == anz)
+				if(sameNameCount == selectedCount)
 					bRelocMoveItems.Enabled = true;
-				else if(count2 == anz)
+				else if(convertibleCount == selectedCount)
 					bRelocConvertItems.Enabled = true;
 				
 				if(lbRelocFilesNew.SelectedIndices.Count == 1)
 				{
-					if(Path.GetExtension(emp1[0]).ToLower() == Path.GetExtension(emp2[0]).ToLower())
+					if(Path.GetExtension(selectedNew[0]).ToLower() == Path.GetExtension(selectedDiscarded[0]).ToLower())
 						bRelocMoveItems.Enabled = true;
-					if(checkExtClass(Path.GetExtension(emp1[0]), Path.GetExtension(emp2[0])))
+					if(checkExtClass(Path.GetExtension(selectedNew[0]), Path.GetExtension(selectedDiscarded[0])))
 					{
 						bRelocConvertItems.Enabled = !bRelocMoveItems.Enabled;
 						bRelocCompareItems.Enabled = true;
@@ -491,46 +490,46 @@ namespace myApp {
 		
 		void bRelocCompareItems_Click(object sender, EventArgs e)
 		{
-			string new1 = lbRelocFilesNew.Items[lbRelocFilesNew.SelectedIndex].ToString();
-			string old2 = lbRelocFilesDiscarded.Items[lbRelocFilesDiscarded.SelectedIndex].ToString();
+			string fileNew = lbRelocFilesNew.Items[lbRelocFilesNew.SelectedIndex].ToString();
+			string fileOld = lbRelocFilesDiscarded.Items[lbRelocFilesDiscarded.SelectedIndex].ToString();
 
-			string new1f = pCompoDir + new1;
-			string old2f = pCompoDirOld + old2;
+			string pathNew = pCompoDir + fileNew;
+			string pathOld = pCompoDirOld + fileOld;
 			
-			string extN = Path.GetExtension(new1f).ToLower();
-			string extO = Path.GetExtension(old2f).ToLower();
+			string extN = Path.GetExtension(pathNew).ToLower();
+			string extO = Path.GetExtension(pathOld).ToLower();
 			
 			bool dorebuild = false;
 			if(imageTool.isCompatibleExt(extN, ".tga"))
 			{
-				fMatchImages FmatchImages = new fMatchImages(new1f, old2f);
-				DialogResult fmiRes = FmatchImages.ShowDialog(this);
-				dorebuild = fmiRes == DialogResult.OK;
+				fMatchImages matchImages = new fMatchImages(pathNew, pathOld);
+				DialogResult result = matchImages.ShowDialog(this);
+				dorebuild = result == DialogResult.OK;
 			}
-			else if(mp.isAudio(new1f))
+			else if(mp.isAudio(pathNew))
 			{
-				fMatchSound FmatchSound = new fMatchSound(new1f, old2f);
-				DialogResult fmiRes = FmatchSound.ShowDialog(this);
-				dorebuild = fmiRes == DialogResult.OK;
+				fMatchSound matchSound = new fMatchSound(pathNew, pathOld);
+				DialogResult result = matchSound.ShowDialog(this);
+				dorebuild = result == DialogResult.OK;
 			}
 			else
 			{
-				fmatchVideo FmatchVideo = new fmatchVideo(new1f, old2f);
-				DialogResult fmiRes = FmatchVideo.ShowDialog(this);
-				dorebuild = fmiRes == DialogResult.OK;
+				fmatchVideo matchVideo = new fmatchVideo(pathNew, pathOld);
+				DialogResult result = matchVideo.ShowDialog(this);
+				dorebuild = result == DialogResult.OK;
 			}
 			if(dorebuild) {
 				if(extN == extO)
 				{
-					MoveNCopy(new1, old2, false);
+					MoveNCopy(fileNew, fileOld, false);
 				} else {
 					string converted;
 					if(imageTool.isCompatibleExt(extN, ".tga"))
-						converted = imageTool.convertTo(old2f, extN, true);
+						converted = imageTool.convertTo(pathOld, extN, true);
 					else
-						converted = converter.convertTo(old2f, extN, true);
+						converted = converter.convertTo(pathOld, extN, true);
 					if(converted != "")
-						CopyAfterConvert(new1, converted.Replace(pCompoDirOld, ""), old2, false);
+						CopyAfterConvert(fileNew, converted.Replace(pCompoDirOld, ""), fileOld, false);
 					else
 						rtbErrors.Text = convertErrorLog.read();
 				}
@@ -540,23 +539,22 @@ namespace myApp {
 		
 		void bRelocMoveItems_Click(object sender, EventArgs e)
 		{
-			List<string> emp1 = new List<string>();
-			List<string> emp2 = new List<string>();
+			List<string> selectedNew = new List<string>();
+			List<string> selectedDiscarded = new List<string>();
 			
 			foreach (int idx in lbRelocFilesNew.SelectedIndices) {
-				emp1.Add(lbRelocFilesNew.Items[idx].ToString());
+				selectedNew.Add(lbRelocFilesNew.Items[idx].ToString());
 			}
 			foreach (int idx in lbRelocFilesDiscarded.SelectedIndices) {
-				emp2.Add(lbRelocFilesDiscarded.Items[idx].ToString());
+				selectedDiscarded.Add(lbRelocFilesDiscarded.Items[idx].ToString());
 			}
-			int chk;
-			foreach (string ext1 in emp1) {
-				chk = -1;
+			int match;
+			foreach (string fileNew in selectedNew) {
 				if(lbRelocFilesNew.SelectedIndices.Count == 1)
-					chk = 0;
+					match = 0;
 				else
-					chk = emp2.IndexOfStringContains(Path.GetFileName(ext1));
-				MoveNCopy(ext1, emp2[chk], false);
+					match = selectedDiscarded.IndexOfStringContains(Path.GetFileName(fileNew));
+				MoveNCopy(fileNew, selectedDiscarded[match], false);
 			}
 			compareFileNames();
 		}
@@ -564,36 +562,35 @@ namespace myApp {
 		void bRelocConvertItems_Click(object sender, EventArgs e)
 		{
 			// convert it
-			List<string> emp1 = new List<string>();
-			List<string> emp2 = new List<string>();
+			List<string> selectedNew = new List<string>();
+			List<string> selectedDiscarded = new List<string>();
 			
 			foreach (int idx in lbRelocFilesNew.SelectedIndices) {
-				emp1.Add(lbRelocFilesNew.Items[idx].ToString());
+				selectedNew.Add(lbRelocFilesNew.Items[idx].ToString());
 			}
 			foreach (int idx in lbRelocFilesDiscarded.SelectedIndices) {
-				emp2.Add(lbRelocFilesDiscarded.Items[idx].ToString());
+				selectedDiscarded.Add(lbRelocFilesDiscarded.Items[idx].ToString());
 			}
-			int chk;
+			int match;
 			// after a failed conversion the remaining items are left
 			bool fail = false;
-			foreach (string ext1 in emp1) {
+			foreach (string fileNew in selectedNew) {
 				if(fail == false) {
-					chk = -1;
-					chk = emp2.IndexOfStringContains(Path.GetFileNameWithoutExtension(ext1)+".");
+					match = selectedDiscarded.IndexOfStringContains(Path.GetFileNameWithoutExtension(fileNew)+".");
 					if(lbRelocFilesNew.SelectedIndices.Count == 1)
-						chk = 0;
-					if(Path.GetExtension(ext1).ToLower() == Path.GetExtension(emp2[chk]).ToLower())
+						match = 0;
+					if(Path.GetExtension(fileNew).ToLower() == Path.GetExtension(selectedDiscarded[match]).ToLower())
 					{
-						MoveNCopy(ext1, emp2[chk], false);
+						MoveNCopy(fileNew, selectedDiscarded[match], false);
 						continue;
 					}
 					string converted;
-					if(!imageTool.isCompatibleExt(Path.GetExtension(ext1), (".tga"))) 
-						converted = converter.convertTo(pCompoDirOld + emp2[chk], Path.GetExtension(ext1), true);
+					if(!imageTool.isCompatibleExt(Path.GetExtension(fileNew), (".tga"))) 
+						converted = converter.convertTo(pCompoDirOld + selectedDiscarded[match], Path.GetExtension(fileNew), true);
 					else
-						converted = imageTool.convertTo(pCompoDirOld + emp2[chk], Path.GetExtension(ext1), true);
+						converted = imageTool.convertTo(pCompoDirOld + selectedDiscarded[match], Path.GetExtension(fileNew), true);
 					if(converted != "")
-						CopyAfterConvert(ext1, converted.Replace(pCompoDirOld, ""), emp2[chk], false);
+						CopyAfterConvert(fileNew, converted.Replace(pCompoDirOld, ""), selectedDiscarded[match], false);
 					else
 					{
 						rtbErrors.Text = convertErrorLog.read();
@@ -608,17 +605,17 @@ namespace myApp {
 		{
 			if(lbRelocStringsNew.SelectedIndex >= 0 && lbRelocStringsDiscarded.SelectedIndex >= 0)
 			{
-				string textn = lbRelocStringsNew.Text;
-				int chp = textn.IndexOf("=");
-				string ext1, ext2;
+				string text = lbRelocStringsNew.Text;
+				int pos = text.IndexOf("=");
+				string keyNew, keyOld;
 				
-				ext1 = textn.Substring(0, chp);
+				keyNew = text.Substring(0, pos);
 				
-				textn = lbRelocStringsDiscarded.Text;
-				chp = textn.IndexOf("=");
+				text = lbRelocStringsDiscarded.Text;
+				pos = text.IndexOf("=");
 				
-				ext2 = textn.Substring(0, chp);
-				MoveKey(ext1, ext2);
+				keyOld = text.Substring(0, pos);
+				MoveKey(keyNew, keyOld);
 			} else
 				MessageBox.Show("select the matching items");
 		}
@@ -684,22 +681,22 @@ namespace myApp {
 		void lbRelocStrings_DoubleClick(object sender, EventArgs e)
 		{
 			string key, value;
-			string textn = lbRelocStrings.Text;
-			int chp = textn.IndexOf("=");
-			chp++;
-			key = textn.Substring(0, chp);
-			value = textn.Substring(chp, textn.Length-chp);
-			fIniItem FmatchiniValue = new fIniItem(key, value);
-			FmatchiniValue.disableKeyBox();
-			DialogResult fmiRes = FmatchiniValue.ShowDialog(this);
+			string text = lbRelocStrings.Text;
+			int pos = text.IndexOf("=");
+			pos++;
+			key = text.Substring(0, pos);
+			value = text.Substring(pos, text.Length-pos);
+			fIniItem editItem = new fIniItem(key, value);
+			editItem.disableKeyBox();
+			DialogResult result = editItem.ShowDialog(this);
 
-			key = textn.Substring(0, chp-1);
-			if(fmiRes == DialogResult.OK) {
-				if(setOfLocalisedDataNew.IndexOfKey(FmatchiniValue.key.Replace("=", "")) >= 0)
-					logExt.Add("ladd \"" + FmatchiniValue.key.Replace("=", "") + "\" \"" + FmatchiniValue.value + "\"");
+			key = text.Substring(0, pos-1);
+			if(result == DialogResult.OK) {
+				if(setOfLocalisedDataNew.IndexOfKey(editItem.key.Replace("=", "")) >= 0)
+					logExt.Add("ladd \"" + editItem.key.Replace("=", "") + "\" \"" + editItem.value + "\"");
 				textControl.clearIniFile(pGameStrings);
-				textControl.writeIniData(pGameStrings, setOfLocalisedDataReplaced.setValueForKey(key, FmatchiniValue.value));
-				textControl.writeIniData(pGameStrings, setOfLocalisedDataNew.setValueForKey(key, FmatchiniValue.value));
+				textControl.writeIniData(pGameStrings, setOfLocalisedDataReplaced.setValueForKey(key, editItem.value));
+				textControl.writeIniData(pGameStrings, setOfLocalisedDataNew.setValueForKey(key, editItem.value));
 				compareKeys();
 			}
 		}
@@ -725,10 +722,10 @@ namespace myApp {
 			string latestVersion = e.Result.newUpdatePackages[e.Result.newUpdatePackages.Count - 1     ].releaseInfo.Version;
 
 			// create the new version form and echo changelog in
-			fUpdate fu = new fUpdate(updateController1.releaseInfo.Version, latestVersion, changelog.ToString());
+			fUpdate updateDialog = new fUpdate(updateController1.releaseInfo.Version, latestVersion, changelog.ToString());
 
 			// show dialog and update if accepted
-			if(fu.ShowDialog() == DialogResult.OK)
+			if(updateDialog.ShowDialog() == DialogResult.OK)
 			{
 				// update version
 				tcOperations.SelectTab(tcOperations.TabPages.IndexOf(tabSettings));
