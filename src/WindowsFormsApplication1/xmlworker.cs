@@ -70,11 +70,11 @@ namespace WindowsFormsApplication1
                             //check if valueType is text; a parameter whose element is missing is passed over
                             if (paramEl != null && paramEl.ValueType != null)
                             {
-                                foreach (TriggerDataElementValueType evt in paramEl.ValueType)
+                                foreach (TriggerDataElementValueType valueType in paramEl.ValueType)
                                 {
                                     // A parameter with several "text" value types is added once
                                     // for each of them, so ids can repeat.
-                                    if (evt.Type == "text")
+                                    if (valueType.Type == "text")
                                     {
                                         //save parameter id
                                         IDs.Add(param.Id);
@@ -86,20 +86,17 @@ namespace WindowsFormsApplication1
                     catch { }
 
                     //get functioncall element
-                    TriggerDataElement fceL = getElementbyID(fc.Id);
+                    TriggerDataElement fcEl = getElementbyID(fc.Id);
 
                     //search for functioncall params recursively
                     try
                     {
                         // This only probes for a FunctionCall list; if there is none, the throw
                         // skips the recursion.
-                        fceL.FunctionCall.ToList();
+                        fcEl.FunctionCall.ToList();
 
-                        //new list of ids to be added to main ID List if not null
-                        List<String> ids = new List<string>();
-
-                        //fill it for the next recursion
-                        ids = getTextIDsRecByElement(fceL);
+                        //the ids of the next recursion, to be added to the main ID list
+                        List<String> ids = getTextIDsRecByElement(fcEl);
 
                         //add them to the main id list
                         foreach (String s in ids)
@@ -126,9 +123,9 @@ namespace WindowsFormsApplication1
                         //check if valueType is text; a parameter whose element is missing is passed over
                         if (paramEl != null && paramEl.ValueType != null)
                         {
-                            foreach (TriggerDataElementValueType evt in paramEl.ValueType)
+                            foreach (TriggerDataElementValueType valueType in paramEl.ValueType)
                             {
-                                if (evt.Type == "text")
+                                if (valueType.Type == "text")
                                 {
                                     //save parameter id
                                     IDs.Add(param.Id);
@@ -201,11 +198,11 @@ namespace WindowsFormsApplication1
            
 
             //use xml serializer to read the xml file
-            XmlSerializer x = new XmlSerializer(typeof(TriggerData));
+            XmlSerializer serializer = new XmlSerializer(typeof(TriggerData));
 
             // The file is opened for reading only and is closed even if deserialization throws.
             FileStream fs = new FileStream(pXML, FileMode.Open, FileAccess.Read);
-            TriggerData writeList;
+            TriggerData triggerData;
             try
             {
                 //read file without resolving external entities
@@ -214,7 +211,7 @@ namespace WindowsFormsApplication1
                 settings.DtdProcessing = DtdProcessing.Ignore;
                 settings.XmlResolver = null;
                 XmlReader reader = XmlReader.Create(fs, settings);
-                writeList = x.Deserialize(reader) as TriggerData;
+                triggerData = serializer.Deserialize(reader) as TriggerData;
             }
             finally
             {
@@ -232,13 +229,13 @@ namespace WindowsFormsApplication1
             int rootPathCounter = 0;
 
             /* for every item with Action or Function */
-            foreach (Object act in writeList.Items.ToList())
+            foreach (Object item in triggerData.Items.ToList())
             {
                 //Data for text search
-                if(act.GetType().ToString() == "CG.Triggers.TriggerDataRoot")
+                if(item.GetType().ToString() == "CG.Triggers.TriggerDataRoot")
                 {
-                    TriggerDataRoot act0 = act as TriggerDataRoot;
-                    foreach (Item i in act0.Item.ToList())
+                    TriggerDataRoot root = item as TriggerDataRoot;
+                    foreach (Item i in root.Item.ToList())
                     {
                         rootItems.Add(i);
                     }
@@ -246,7 +243,7 @@ namespace WindowsFormsApplication1
                 }else{
                     // Items that are not roots and not TriggerDataElement are added as null,
                     // because the "as" cast yields null for them.
-                    elements.Add(act as TriggerDataElement);
+                    elements.Add(item as TriggerDataElement);
                 }
             }
 
@@ -259,7 +256,7 @@ namespace WindowsFormsApplication1
             foreach (Item i in rootItems)
             {
                 rootPathCounter++;
-                labelSetter("Working on root path " + rootPathCounter.ToString() + " of " + rootItems.Count.ToString() +"");
+                labelSetter("Working on root path " + rootPathCounter.ToString() + " of " + rootItems.Count.ToString());
 
                 //if Action or Function-Call hit, do something
                 if (i.Type == "FunctionDef" || i.Type == "Trigger")
