@@ -29,12 +29,12 @@ namespace WindowsFormsApplication1
         /// </summary>
         private Boolean changeSettings()
         {
-            fConvertionSettings cvs2 = new fConvertionSettings(true);
-            cvs2.cvs = cvsa;
-            DialogResult dr = cvs2.ShowDialog();
+            fConvertionSettings settingsDialog = new fConvertionSettings(true);
+            settingsDialog.cvs = cvsa;
+            DialogResult dr = settingsDialog.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                cvsa = cvs2.cvs;
+                cvsa = settingsDialog.cvs;
             }
             else if (dr == DialogResult.Ignore)
             {

@@ -41,8 +41,7 @@ namespace WindowsFormsApplication1
         public Image getPictureAsImage(String path)
         {
 
-            FIBITMAP pic = new FIBITMAP();
-            pic = FreeImage.LoadEx(path);
+            FIBITMAP pic = FreeImage.LoadEx(path);
             // GetBitmap makes a managed copy, so the loaded FIBITMAP is unloaded after it.
             Image image = FreeImage.GetBitmap(pic);
             FreeImage.Unload(pic);
@@ -84,8 +83,7 @@ namespace WindowsFormsApplication1
         ///</summary>
         public String convertTo(String path, String Format, Boolean replace = true)
         {
-            FIBITMAP pic = new FIBITMAP();
-            pic = FreeImage.LoadEx(path);
+            FIBITMAP pic = FreeImage.LoadEx(path);
 
             // SaveEx picks the output format from the target extension; a format it cannot write gives "" and keeps the old file.
             // The loaded FIBITMAP is unloaded once it is saved.

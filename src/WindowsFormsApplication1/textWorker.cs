@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         public List<iniItem> getIniData(String path)
         {
-            List<iniItem> l = new List<iniItem>();
+            List<iniItem> items = new List<iniItem>();
             StreamReader sr = new StreamReader(path);
             try
             {
@@ -68,14 +68,14 @@ namespace WindowsFormsApplication1
                     String value = kvp.Substring(eq + 1, kvp.Length - eq - 1);
 
                     //add dic item 
-                    l.Add(new iniItem(key, value));
+                    items.Add(new iniItem(key, value));
                 }
             }
             finally
             {
                 sr.Close();
             }
-            return l;
+            return items;
         }
 
         public void clearIniFile(String path)
