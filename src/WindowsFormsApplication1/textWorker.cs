@@ -16,14 +16,14 @@ namespace WindowsFormsApplication1
         {
         }
 
-        public String replaceCRLFSPACE(String temp)
+        public String replaceCRLFSPACE(String text)
         {
             // CRLF pairs are removed without a space, so words split across lines are joined; any
             // remaining whitespace runs collapse to one space.
-            temp = temp.Replace("\r\n", "");
-            temp = Regex.Replace(temp, @"\s+", " ");
-            temp = temp.Trim();
-            return temp;
+            text = text.Replace("\r\n", "");
+            text = Regex.Replace(text, @"\s+", " ");
+            text = text.Trim();
+            return text;
         }
 
         public void capturePasteRich(Object sender, KeyEventArgs e)

@@ -116,10 +116,10 @@ namespace myApp.Forms {
         string path1 = "";
         string path2 = "";
         private protected mediaPlayer mp = new mediaPlayer();
-        public fMatchSound(string p1, string p2) {
+        public fMatchSound(string pathNew, string pathOld) {
             InitializeComponent();
-            path1 = p1;
-            path2 = p2;
+            path1 = pathNew;
+            path2 = pathOld;
             mp.setHandle(this.Handle, this);
         }
 

@@ -31,7 +31,7 @@ namespace myApp.Forms {
             this.ResumeLayout(false);
         }
 
-        public fmatchVideo(string p1, string p2) : base(p1, p2) {
+        public fmatchVideo(string pathNew, string pathOld) : base(pathNew, pathOld) {
             InitializeComponent();
             mp.setHandle(pVideo.Handle, this);
         }
