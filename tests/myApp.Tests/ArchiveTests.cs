@@ -30,7 +30,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L1_LoadUnpacksTheArchiveAndShowsItsTreeAndLanguages()
+        public void LoadUnpacksTheArchiveAndShowsItsTreeAndLanguages()
         {
             Harness.WithForm(h =>
             {

@@ -50,7 +50,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L2_ShowAllAndLanguageBoxChangeTheTree()
+        public void ShowAllAndLanguageBoxChangeTheTree()
         {
             Harness.WithForm(h =>
             {
@@ -79,7 +79,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L2_ShowAllWithNothingLoadedLeavesTheTreeEmpty()
+        public void ShowAllWithNothingLoadedLeavesTheTreeEmpty()
         {
             Harness.WithForm(h =>
             {
@@ -89,7 +89,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L2_FilterLooksAtNamesNotAtTheMapsPath()
+        public void FilterLooksAtNamesNotAtTheMapsPath()
         {
             Harness.WithForm(h =>
             {
@@ -102,7 +102,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L1_DropWithFolderShowsTreeAtOnceAndLanguagesOnce()
+        public void DropWithFolderShowsTreeAtOnceAndLanguagesOnce()
         {
             Harness.WithForm(h =>
             {
@@ -116,7 +116,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L3_SelectLinePreviewEditAndSave()
+        public void SelectLinePreviewEditAndSave()
         {
             Harness.WithForm(h =>
             {
@@ -150,7 +150,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L3_PasteAndDropArriveWithoutLineBreaks()
+        public void PasteAndDropArriveWithoutLineBreaks()
         {
             Harness.WithForm(h =>
             {
@@ -173,7 +173,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L3_DoubleClickEditsTheLineInTheDialog()
+        public void DoubleClickEditsTheLineInTheDialog()
         {
             Harness.WithForm(h =>
             {
@@ -227,19 +227,19 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L4_ByTriggerSortsLinesInTriggerOrder()
+        public void ByTriggerSortsLinesInTriggerOrder()
         {
             Harness.WithForm(h => SortByTrigger(h, Triggers()));
         }
 
         [Fact]
-        public void L4_TriggerWithoutActionsIsPassedOver()
+        public void TriggerWithoutActionsIsPassedOver()
         {
             Harness.WithForm(h => SortByTrigger(h, Triggers("<Item Type=\"Trigger\" Id=\"0000000C\"/>", "<Element Type=\"Trigger\" Id=\"0000000C\"/>")));
         }
 
         [Fact]
-        public void L5_EditXmlAndSave()
+        public void EditXmlAndSave()
         {
             Harness.WithForm(h =>
             {
@@ -263,7 +263,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L10_SaveBacksUpAndPacksTheFolder()
+        public void SaveBacksUpAndPacksTheFolder()
         {
             Harness.WithForm(h =>
             {
@@ -284,7 +284,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L11_DeleteRemovesTheFolderAndResetsTheForm()
+        public void DeleteRemovesTheFolderAndResetsTheForm()
         {
             Harness.WithForm(h =>
             {

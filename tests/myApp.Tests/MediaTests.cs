@@ -64,7 +64,7 @@ namespace myApp.Tests
         static readonly Action<string> Ogg = Ffmpeg("-f lavfi -i sine=frequency=220:duration=0.3 -ar 8000 -ac 1 -c:a libvorbis");
 
         [Fact]
-        public void L6_DroppedPngReplacesTgaSlotConvertedAndShown()
+        public void DroppedPngReplacesTgaSlotConvertedAndShown()
         {
             Harness.WithForm(h =>
             {
@@ -82,7 +82,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L6_UnreadableImageKeepsTheSlotAndItsPreview()
+        public void UnreadableImageKeepsTheSlotAndItsPreview()
         {
             Harness.WithForm(h =>
             {
@@ -97,7 +97,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L7_DroppedWavBecomesOggWithSettingsAndPlays()
+        public void DroppedWavBecomesOggWithSettingsAndPlays()
         {
             Harness.WithForm(h =>
             {
@@ -120,7 +120,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L7_DroppedVideoGivesTheSoundSlotOnlyItsSound()
+        public void DroppedVideoGivesTheSoundSlotOnlyItsSound()
         {
             Harness.WithForm(h =>
             {
@@ -137,7 +137,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L8_DroppedAviBecomesTheoraOgvAtSettingsFps()
+        public void DroppedAviBecomesTheoraOgvAtSettingsFps()
         {
             Harness.WithForm(h =>
             {
@@ -158,7 +158,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L9_OtherFileTakesOnlyAFileOfTheSameExtension()
+        public void OtherFileTakesOnlyAFileOfTheSameExtension()
         {
             Harness.WithForm(h =>
             {
@@ -172,7 +172,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L7_FailingFfmpegShowsItsErrorAndKeepsTheSlot()
+        public void FailingFfmpegShowsItsErrorAndKeepsTheSlot()
         {
             Harness.WithForm(h =>
             {
@@ -193,7 +193,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L7_CancelWhileFfmpegRunsKeepsTheSlotAndLeavesNoPart()
+        public void CancelWhileFfmpegRunsKeepsTheSlotAndLeavesNoPart()
         {
             Harness.WithForm(h =>
             {
@@ -213,7 +213,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void L7_SettingsDialogIgnoreUsesTheDefaultsOkTheEnteredValuesCancelStops()
+        public void SettingsDialogIgnoreUsesTheDefaultsOkTheEnteredValuesCancelStops()
         {
             Harness.WithForm(h =>
             {

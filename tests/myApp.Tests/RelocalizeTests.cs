@@ -98,7 +98,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R1_LoadUnpacksBothShowsOldLanguagesAndOffersAFinishedMatchLog()
+        public void LoadUnpacksBothShowsOldLanguagesAndOffersAFinishedMatchLog()
         {
             Harness.WithForm(h =>
             {
@@ -117,7 +117,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R2_CompareFilesListsThemAndLoadsTheOldOnes()
+        public void CompareFilesListsThemAndLoadsTheOldOnes()
         {
             Harness.WithForm(h =>
             {
@@ -131,7 +131,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R2_UseMatchLogReplaysLoggedMovesAndConversions()
+        public void UseMatchLogReplaysLoggedMovesAndConversions()
         {
             Harness.WithForm(h =>
             {
@@ -149,7 +149,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R3_CompareStringsTakesTheOldTranslationsAndRewritesGameStrings()
+        public void CompareStringsTakesTheOldTranslationsAndRewritesGameStrings()
         {
             Harness.WithForm(h =>
             {
@@ -163,7 +163,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R3_UseMatchLogReplaysALoggedKeyRename()
+        public void UseMatchLogReplaysALoggedKeyRename()
         {
             Harness.WithForm(h =>
             {
@@ -179,7 +179,7 @@ namespace myApp.Tests
 
         /// <summary>the log holds the round before too (v1 -> v2): old (v2) has no C/older</summary>
         [Fact]
-        public void R3_UseMatchLogSkipsARenameOfAKeyTheOldVersionNoLongerHas()
+        public void UseMatchLogSkipsARenameOfAKeyTheOldVersionNoLongerHas()
         {
             Harness.WithForm(h =>
             {
@@ -193,7 +193,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R4_CompareSameImagesMovesTheOldPictureToTheNewName()
+        public void CompareSameImagesMovesTheOldPictureToTheNewName()
         {
             Harness.WithForm(h =>
             {
@@ -216,7 +216,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R4_ConvertTurnsTheOldSoundIntoTheNewFormat()
+        public void ConvertTurnsTheOldSoundIntoTheNewFormat()
         {
             Harness.WithForm(h =>
             {
@@ -237,7 +237,7 @@ namespace myApp.Tests
 
         /// <summary>FreeImage only reads DDS: the conversion fails, the old file stays and the sound after it is left</summary>
         [Fact]
-        public void R4_ConvertIntoAFormatThatCannotBeWrittenKeepsTheOldFile()
+        public void ConvertIntoAFormatThatCannotBeWrittenKeepsTheOldFile()
         {
             Harness.WithForm(h =>
             {
@@ -260,7 +260,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R5_AddFileFromOutsideConvertsItIntoTheNewEntryAndLogsIt()
+        public void AddFileFromOutsideConvertsItIntoTheNewEntryAndLogsIt()
         {
             Harness.WithForm(h =>
             {
@@ -282,7 +282,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R6_JustRenameMovesTheOldTranslationToTheNewKey()
+        public void JustRenameMovesTheOldTranslationToTheNewKey()
         {
             Harness.WithForm(h =>
             {
@@ -300,7 +300,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R6_DoubleClickEditsAStringWithTheKeyReadOnly()
+        public void DoubleClickEditsAStringWithTheKeyReadOnly()
         {
             Harness.WithForm(h =>
             {
@@ -326,7 +326,7 @@ namespace myApp.Tests
 
         /// <summary>under Mono a dialog disables and re-enables the form, which refills the language box</summary>
         [Fact]
-        public void R6_ADialogKeepsTheChosenLanguageAndTheEditLandsInIt()
+        public void ADialogKeepsTheChosenLanguageAndTheEditLandsInIt()
         {
             Harness.WithForm(h =>
             {
@@ -345,7 +345,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R7_DeletingTheWorkingFolderFinishesTheMatchLogAndReopenOpensIt()
+        public void DeletingTheWorkingFolderFinishesTheMatchLogAndReopenOpensIt()
         {
             Harness.WithForm(h =>
             {
@@ -368,7 +368,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void R8_DeleteOldThenSavePacksTheTranslatedNewVersion()
+        public void DeleteOldThenSavePacksTheTranslatedNewVersion()
         {
             Harness.WithForm(h =>
             {

@@ -53,7 +53,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C1_SavedConvertSettingsAreLoadedAgainAndUsedByTheConverter()
+        public void SavedConvertSettingsAreLoadedAgainAndUsedByTheConverter()
         {
             Harness.WithForm(h =>
             {
@@ -95,7 +95,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C1_IniParserKeepsOtherSectionsAndValuesWhenOneKeyChanges()
+        public void IniParserKeepsOtherSectionsAndValuesWhenOneKeyChanges()
         {
             string file = Path.GetTempFileName();
             try
@@ -121,7 +121,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C1_MatchLogParsesEachCommandAndKeepsItsFinishedMarkUntilReopen()
+        public void MatchLogParsesEachCommandAndKeepsItsFinishedMarkUntilReopen()
         {
             string file = Path.GetTempFileName();
             try
@@ -152,7 +152,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C2_RecheckFindsVlcOnThePathOrSaysNotFoundAndGetOpensVlcsPage()
+        public void RecheckFindsVlcOnThePathOrSaysNotFoundAndGetOpensVlcsPage()
         {
             Harness.WithForm(h =>
             {
@@ -173,7 +173,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C3_NightlyChoiceIsSavedAndStoredVersionIsCheckedOnNextStart()
+        public void NightlyChoiceIsSavedAndStoredVersionIsCheckedOnNextStart()
         {
             Harness.WithForm(h =>
             {
@@ -208,7 +208,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C3_FoundUpdateShowsItsChangelogDownloadsAndIsApplied()
+        public void FoundUpdateShowsItsChangelogDownloadsAndIsApplied()
         {
             Harness.WithForm(h =>
             {
@@ -260,7 +260,7 @@ namespace myApp.Tests
 
         /// <summary>the server has no update list, then a list whose file it lacks</summary>
         [Fact]
-        public void C3_AFailedCheckOrDownloadIsShownOnceAndNothingIsApplied()
+        public void AFailedCheckOrDownloadIsShownOnceAndNothingIsApplied()
         {
             Harness.WithForm(h =>
             {
@@ -305,7 +305,7 @@ namespace myApp.Tests
         }
 
         [Fact]
-        public void C4_SendErrorPostsTheReportToTheReportUrl()
+        public void SendErrorPostsTheReportToTheReportUrl()
         {
             Harness.WithForm(h =>
             {

@@ -7,7 +7,7 @@ namespace myApp.Tests
     public class StartTests
     {
         [Fact]
-        public void S1_FirstStartWritesDefaultSettingsAndShowsThem()
+        public void FirstStartWritesDefaultSettingsAndShowsThem()
         {
             Harness.WithForm(h =>
             {
